@@ -357,6 +357,14 @@ public void POLLDELAY_CallbackFn ( object stateInfo )
 		
 	}
 
+	/// <summary>
+	/// The module keeps nothing in NVRAM.
+	/// </summary>
+	public class SplusNVRAM : SplusStructureBase
+	{
+	    public SplusNVRAM( SplusObject __caller__ ) : base( __caller__ ) { }
+	}
+
 }
 
 }

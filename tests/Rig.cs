@@ -1,0 +1,86 @@
+// The module as its host joins it, with what a test needs to watch: the last value of each
+// output, the lines sent on TX$, and waits for a value to appear.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Threading;
+using Device;
+using Example;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    sealed class Rig : IDisposable
+    {
+        public readonly Host Host;
+        public readonly ConcurrentDictionary<string, string> Outputs = new ConcurrentDictionary<string, string>();
+        public readonly List<string> Sent = new List<string>();
+        /// <summary>While false, the serial switcher hears nothing and answers nothing.</summary>
+        public volatile bool Answering = true;
+
+        public Rig(string mode, string ip = "127.0.0.1", string token = "token")
+        {
+            Host = new Host(mode, ip, token);
+            Host.OutputChanged += (name, value) =>
+            {
+                Outputs[name] = value;
+                if (name == "TX$") lock (Sent) Sent.Add(value.TrimEnd());
+            };
+        }
+
+        /// <summary>In Serial mode, a switcher of that model on the cable.</summary>
+        public static Rig Serial(string model = "XT")
+        {
+            var rig = new Rig("Serial");
+            var switcher = new Switcher(model);
+            rig.Host.ConnectSerial(line => rig.Answering ? switcher.Answer(line) : "");
+            return rig;
+        }
+
+        public string this[string name] => Outputs.GetValueOrDefault(name, "");
+
+        public void WaitFor(string name, string value, int seconds = 8) =>
+            Until(() => this[name] == value, seconds, $"{name} = {value} (is '{this[name]}')");
+
+        public void Until(Func<bool> condition, int seconds, string what)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (clock.Elapsed.TotalSeconds > seconds) Assert.Fail("timed out waiting for " + what);
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Pushes POLL until the output shows the value (a poll right after a reply is ignored for a second).</summary>
+        public void PollFor(string name, string value, int seconds = 10)
+        {
+            var clock = Stopwatch.StartNew();
+            while (this[name] != value)
+            {
+                if (clock.Elapsed.TotalSeconds > seconds) Assert.Fail($"timed out polling for {name} = {value} (is '{this[name]}')");
+                Host.Push("POLL");
+                Thread.Sleep(300);
+            }
+        }
+
+        /// <summary>Enables the module and waits for its first status.</summary>
+        public Rig Enabled()
+        {
+            Host.Set("MODULE_ENABLE", 1);
+            PollFor("DEVICECONNECTED_FB", "1");
+            WaitFor("FIRMV", "2.15");
+            return this;
+        }
+
+        public string[] SentLines()
+        {
+            lock (Sent) return Sent.ToArray();
+        }
+
+        public void Dispose() => Host.Set("MODULE_ENABLE", 0);
+    }
+}
