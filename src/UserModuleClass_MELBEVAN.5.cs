@@ -277,8 +277,9 @@ namespace UserModule_MELBEVAN
                                 __context__.SourceCodeLine = 1189;
                                 // "SCALER 0 " is nine characters, so position 10 of the command
                                 // holds the requested value. "SCALER 0 1" gives 1. Only one digit
-                                // is read.
-                                if (Functions.TestForTrue(Functions.Find( "SCALER 0" , MCOMMAND )))
+                                // is read. The trailing space matches the set form only, so the
+                                // ACK of the query "SCALER 0" keeps the value read from its reply.
+                                if (Functions.TestForTrue(Functions.Find( "SCALER 0 " , MCOMMAND )))
                                     { 
                                     __context__.SourceCodeLine = 1191;
                                     DISPLAYSCALER_FB  .Value = (ushort) ( Functions.Atoi( Functions.Mid( MCOMMAND , (int)( 10 ) , (int)( 1 ) ) ) ) ; 
@@ -289,7 +290,7 @@ namespace UserModule_MELBEVAN
                                     __context__.SourceCodeLine = 1193;
                                     // Same layout as SCALER 0. Position 10 holds the share scaler
                                     // value.
-                                    if (Functions.TestForTrue(Functions.Find( "SCALER 1" , MCOMMAND )))
+                                    if (Functions.TestForTrue(Functions.Find( "SCALER 1 " , MCOMMAND )))
                                         { 
                                         __context__.SourceCodeLine = 1195;
                                         SHARESCALER_FB  .Value = (ushort) ( Functions.Atoi( Functions.Mid( MCOMMAND , (int)( 10 ) , (int)( 1 ) ) ) ) ; 
@@ -300,7 +301,7 @@ namespace UserModule_MELBEVAN
                                         __context__.SourceCodeLine = 1197;
                                         // Same layout as SCALER 0. Position 10 holds the laptop
                                         // scaler value.
-                                        if (Functions.TestForTrue(Functions.Find( "SCALER 2" , MCOMMAND )))
+                                        if (Functions.TestForTrue(Functions.Find( "SCALER 2 " , MCOMMAND )))
                                             { 
                                             __context__.SourceCodeLine = 1199;
                                             LAPTOPSCALER_FB  .Value = (ushort) ( Functions.Atoi( Functions.Mid( MCOMMAND , (int)( 10 ) , (int)( 1 ) ) ) ) ; 

@@ -40,6 +40,16 @@ namespace Tests
             return rig;
         }
 
+        /// <summary>The switcher stand-in on the network: Telnet on port 23 (the module's port), HTTPS on a free port.</summary>
+        public static DeviceServer Network(Switcher switcher, out int httpsPort)
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            httpsPort = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return new DeviceServer(switcher, 23, httpsPort);
+        }
+
         public string this[string name] => Outputs.GetValueOrDefault(name, "");
 
         public void WaitFor(string name, string value, int seconds = 8) =>

@@ -13,6 +13,7 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 
 namespace Device
@@ -87,6 +88,9 @@ namespace Device
                 catch (Exception e) when (e is IOException || e is ObjectDisposedException) { }
             }
         }
+
+        /// <summary>Returns once the program is told to stop (Ctrl+C).</summary>
+        public void WaitForShutdown() => web.WaitForShutdown();
 
         public void Dispose()
         {

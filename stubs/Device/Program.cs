@@ -25,7 +25,7 @@ namespace Device
             var switcher = new Switcher(words.Count > 0 ? words[0] : "XT", words.Count > 1 ? words[1] : "token");
             using var server = new DeviceServer(switcher, telnetPort, httpsPort);
             Console.WriteLine($"Switcher {switcher.Model} on 127.0.0.1: Telnet {telnetPort}, HTTPS {httpsPort}, token {switcher.Token}");
-            System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
+            server.WaitForShutdown();
         }
     }
 }
