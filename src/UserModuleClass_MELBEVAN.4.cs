@@ -256,6 +256,7 @@ namespace UserModule_MELBEVAN
                             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( IUSBSSMODE != Functions.Atoi( CONFIGURATIONINFO[11] )))  ) ) 
                                 {
                                 __context__.SourceCodeLine = 826;
+                                IUSBSSMODE = (ushort) ( Functions.Atoi( CONFIGURATIONINFO[11] ) ) ; 
                                 USBC4K60EN_FB  .Value = (ushort) ( Functions.Atoi( CONFIGURATIONINFO[11] ) ) ; 
                                 }
                             

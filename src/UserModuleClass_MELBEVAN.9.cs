@@ -65,13 +65,13 @@ namespace UserModule_MELBEVAN
             {
                 GENERALINFO[ i ] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 25, this );
             }
-            // CONFIGURATIONINFO has 42 entries of one character each. CONFIGURATIONTOKEN also has
-            // 42 entries but allows 25 characters per entry, so a value is held as a single
-            // character while its token may be longer.
+            // CONFIGURATIONINFO has 42 entries of up to 25 characters, the same shape as
+            // CONFIGURATIONTOKEN, so a value of several digits, such as a USB mask of 15, is held
+            // whole.
             CONFIGURATIONINFO = new Crestron.Logos.SplusObjects.CrestronString[ 42 ];
             for ( uint i = 0; i < 42; i++ )
             {
-                CONFIGURATIONINFO[ i ] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 1, this );
+                CONFIGURATIONINFO[ i ] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 25, this );
             }
             // The six-entry info arrays for LAPTOP1, LAPTOP2, ROOMPC, DISPLAY, SHARE and LAPTOP
             // all share one shape: 6 slots of 25 characters. This is the same count as
@@ -136,6 +136,7 @@ namespace UserModule_MELBEVAN
             
             // The TCP client gets a 4096-byte receive buffer.
             TCPCLIENT = new Crestron.Logos.SplusObjects.SplusTcpClient( 4096, this );
+            HTTPSOBJ = new HttpsUtility.Symbols.SimplHttpsClient();
             
             // For every input and output, the number passed to the constructor is also the key
             // used to add it to its list. The two must stay equal, or a lookup by join number will

@@ -15,6 +15,12 @@ namespace Tests
 {
     sealed class Rig : IDisposable
     {
+        static readonly Printed printed = new Printed();
+
+        /// <summary>Every line printed since the rig started: the module's traces and the switcher's log.</summary>
+        public string[] Lines => printed.Since(start);
+        readonly int start = printed.Count;
+
         public readonly Host Host;
         public readonly ConcurrentDictionary<string, string> Outputs = new ConcurrentDictionary<string, string>();
         public readonly List<string> Sent = new List<string>();
@@ -23,6 +29,7 @@ namespace Tests
 
         public Rig(string mode, string ip = "127.0.0.1", string token = "token")
         {
+            Console.SetOut(printed);
             Host = new Host(mode, ip, token);
             Host.OutputChanged += (name, value) =>
             {
@@ -71,7 +78,7 @@ namespace Tests
             var clock = Stopwatch.StartNew();
             while (this[name] != value)
             {
-                if (clock.Elapsed.TotalSeconds > seconds) Assert.Fail($"timed out polling for {name} = {value} (is '{this[name]}')");
+                if (clock.Elapsed.TotalSeconds > seconds) Assert.Fail($"timed out polling for {name} = {value} (is '{this[name]}')" + string.Join("\n", Lines));
                 Host.Push("POLL");
                 Thread.Sleep(300);
             }
@@ -92,5 +99,37 @@ namespace Tests
         }
 
         public void Dispose() => Host.Set("MODULE_ENABLE", 0);
+    }
+
+    /// <summary>Console output, kept a line at a time.</summary>
+    sealed class Printed : System.IO.TextWriter
+    {
+        readonly List<string> lines = new List<string>();
+        readonly System.Text.StringBuilder line = new System.Text.StringBuilder();
+
+        public override System.Text.Encoding Encoding => System.Text.Encoding.UTF8;
+
+        public int Count
+        {
+            get { lock (lines) return lines.Count; }
+        }
+
+        public override void Write(char c)
+        {
+            lock (lines)
+            {
+                if (c == '\n')
+                {
+                    lines.Add(line.ToString().TrimEnd('\r'));
+                    line.Clear();
+                }
+                else line.Append(c);
+            }
+        }
+
+        public string[] Since(int start)
+        {
+            lock (lines) return lines.GetRange(start, lines.Count - start).ToArray();
+        }
     }
 }

@@ -20,8 +20,8 @@ namespace HttpsUtility.Symbols
 
         public SimplHttpsClientResponseDelegate SimplHttpsClientResponse;
 
-        /// <summary>Sends the GET; headers are "Name: value" lines.</summary>
-        public void SendGet(string url, string headers) => _ = Get(url, headers);
+        /// <summary>Sends the GET from a thread of its own; headers are "Name: value" lines.</summary>
+        public void SendGet(string url, string headers) => Task.Run(() => Get(url, headers));
 
         async Task Get(string url, string headers)
         {
@@ -43,7 +43,8 @@ namespace HttpsUtility.Symbols
             {
                 return;
             }
-            SimplHttpsClientResponse?.Invoke((ushort)status, new SimplSharpString(url), new SimplSharpString(body), body.Length);
+            try { SimplHttpsClientResponse?.Invoke((ushort)status, new SimplSharpString(url), new SimplSharpString(body), body.Length); }
+            catch (Exception e) { Console.WriteLine(e); }
         }
     }
 }
