@@ -61,5 +61,28 @@ namespace Tests
             rig.PollFor("USBC4K60EN_FB", "0");
             Assert.Contains("REST < usbc4K60En?usbc4K60En=0", rig.Lines);
         }
+
+        [Fact]
+        public void SettingsSentOverRestComeBackInTheStatus()
+        {
+            using var device = Rig.Network(new Switcher("XT"), out int port);
+            using var rig = Rest(device, port).Enabled();
+            rig.Host.Set("OPERATIONMODE", 2);
+            rig.PollFor("OPERATIONMODE_FB", "2");
+            rig.Host.Set("LAPTOPSWITCHMODE", 1);
+            rig.Host.Set("DISPLAYPRIORITY", 2);
+            rig.Host.Set("HOSTMEETINGPRIORITY", 2);
+            rig.Host.Push("LAPTOPSCALER");
+            rig.Host.Push("CECPASSTHROUGH");
+            rig.Host.Set("AUTOHDMICECPOWER", 1);
+            rig.Host.Set("USBDEVICEPOWER_LHDMI", 7);
+            rig.PollFor("USBDEVICEPOWER_LHDMI_FB", "7");
+            Assert.Equal("1", rig["LAPTOPSWITCHMODE_FB"]);
+            Assert.Equal("2", rig["DISPLAYPRIORITY_FB"]);
+            Assert.Equal("2", rig["HOSTMEETINGPRIORITY_FB"]);
+            Assert.Equal("1", rig["LAPTOPSCALER_FB"]);
+            Assert.Equal("1", rig["CECPASSTHROUGH_FB"]);
+            Assert.Equal("1", rig["AUTOHDMICECPOWER_FB"]);
+        }
     }
 }

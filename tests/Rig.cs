@@ -39,11 +39,15 @@ namespace Tests
         }
 
         /// <summary>In Serial mode, a switcher of that model on the cable.</summary>
-        public static Rig Serial(string model = "XT")
+        public static Rig Serial(string model = "XT", int answerDelay = 0)
         {
             var rig = new Rig("Serial");
             var switcher = new Switcher(model);
-            rig.Host.ConnectSerial(line => rig.Answering ? switcher.Answer(line) : "");
+            rig.Host.ConnectSerial(line =>
+            {
+                Thread.Sleep(answerDelay);
+                return rig.Answering ? switcher.Answer(line) : "";
+            });
             return rig;
         }
 
@@ -78,7 +82,7 @@ namespace Tests
             var clock = Stopwatch.StartNew();
             while (this[name] != value)
             {
-                if (clock.Elapsed.TotalSeconds > seconds) Assert.Fail($"timed out polling for {name} = {value} (is '{this[name]}')" + string.Join("\n", Lines));
+                if (clock.Elapsed.TotalSeconds > seconds) Assert.Fail($"timed out polling for {name} = {value} (is '{this[name]}')");
                 Host.Push("POLL");
                 Thread.Sleep(300);
             }
@@ -97,6 +101,10 @@ namespace Tests
         {
             lock (Sent) return Sent.ToArray();
         }
+
+        /// <summary>Waits until the module has sent that line on TX$.</summary>
+        public void Sends(string line, int seconds = 8) =>
+            Until(() => Array.IndexOf(SentLines(), line) >= 0, seconds, "TX$ " + line);
 
         public void Dispose() => Host.Set("MODULE_ENABLE", 0);
     }
