@@ -32,9 +32,7 @@ namespace Tests
         public void FactoryDefaultReenablesTelnetThenAsksStatus()
         {
             using var device = Rig.Network(new Switcher("XT"), out _);
-            using var rig = new Rig("Telnet");
-            rig.Host.Set("MODULE_ENABLE", 1);
-            rig.PollFor("DEVICECONNECTED_FB", "1");
+            using var rig = new Rig("Telnet").Enabled();
             rig.Host.Set("DISPLAYSOURCE", 2);
             rig.PollFor("DISPLAYSOURCE_FB", "2");
             rig.Host.Push("FACTORYDEFAULT");

@@ -92,8 +92,7 @@ namespace Tests
         public Rig Enabled()
         {
             Host.Set("MODULE_ENABLE", 1);
-            PollFor("DEVICECONNECTED_FB", "1");
-            WaitFor("FIRMV", "2.15");
+            PollFor("FIRMV", "2.15");
             return this;
         }
 

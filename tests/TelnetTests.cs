@@ -41,10 +41,7 @@ namespace Tests
             switcher.Answer("SCALER 0 1");
             switcher.Answer("SCALER 2 1");
             using var device = Rig.Network(switcher, out _);
-            using var rig = new Rig("Telnet");
-            rig.Host.Set("MODULE_ENABLE", 1);
-            rig.WaitFor("LAPTOPSCALER_FB", "1");
-            rig.PollFor("FIRMV", "2.15");
+            using var rig = new Rig("Telnet").Enabled();
             Assert.Equal("1", rig["DISPLAYSCALER_FB"]);
             Assert.Equal("", rig["SHARESCALER_FB"]);
             Assert.Equal("1", rig["LAPTOPSCALER_FB"]);
