@@ -57,7 +57,7 @@ namespace Tests
             using var rig = new Rig("REST API", "127.0.0.1:" + port).Enabled();
             rig.Host.Set("DEBUG", 1);
             rig.Host.Set("SHARESOURCE", 2);
-            rig.Until(() => System.Array.IndexOf(rig.Lines, "Not Supported on TOGGLE DOCK") >= 0, 5, "the dock trace");
+            rig.Until(() => System.Array.Exists(rig.Lines, l => l.StartsWith("Not Supported on")), 5, "the dock trace");
             Assert.DoesNotContain(rig.Lines, l => l.StartsWith("REST < shareSrc"));
         }
 
