@@ -112,10 +112,10 @@ namespace UserModule_MELBEVAN
                 else 
                     {
                     __context__.SourceCodeLine = 307;
-                    // Ready but the queue holds entries: the oldest queued command is sent instead
-                    // of CMD. CMD itself is neither sent nor stored on this call, so it does not
-                    // reach the device through this path.
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt (  ( Functions.TestForTrue ( Functions.BoolToInt ( (IREADY == 1) ) ) ) && ( Functions.TestForTrue ( Functions.BoolToInt ( !(INEXTSTORE == INEXTSEND) ) ) )  )  ) ) ) 
+                    // Ready but the queue holds entries, and CMD is the oldest queued command, as
+                    // the queue step hands it on: it is sent from its slot. Any other CMD is
+                    // stored below, behind the commands already queued.
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt (  ( Functions.TestForTrue ( Functions.BoolToInt ( (IREADY == 1) ) ) ) && ( Functions.TestForTrue ( Functions.BoolToInt ( !(INEXTSTORE == INEXTSEND) ) ) ) && ( Functions.TestForTrue ( Functions.BoolToInt ( (CMD == SQUEUE[ INEXTSEND ]) ) ) )  )  ) ) ) 
                         { 
                         __context__.SourceCodeLine = 309;
                         IREADY = (ushort) ( 0 ) ; 
@@ -199,9 +199,8 @@ namespace UserModule_MELBEVAN
                                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ((CrestronString)COMMMODE == "REST API") ) )  ) ) 
                                     { 
                                     __context__.SourceCodeLine = 345;
-                                    // Only the queued web path appends "\r\n" to the URL. The
-                                    // direct web send on the earlier branch does not.
-                                    STEMPSEND  .UpdateValue ( _URL + SQUEUE [ INEXTSEND ] + "\r\n"  ) ; 
+                                    // The URL is built as on the direct web send above.
+                                    STEMPSEND  .UpdateValue ( _URL + SQUEUE [ INEXTSEND ]  ) ; 
                                     __context__.SourceCodeLine = 353;
                                     if ( Functions.TestForTrue  ( ( DEBUG  .Value)  ) ) 
                                         {
@@ -234,10 +233,9 @@ namespace UserModule_MELBEVAN
                     
                     else 
                         { 
-                        // Not ready: CMD is stored at INEXTSTORE. No check stops the store index
-                        // from catching up with INEXTSEND, so a 21st pending command makes the two
-                        // indexes equal, and the queue then reads as empty while slots still hold
-                        // data.
+                        // Otherwise CMD is stored at INEXTSTORE. When the store index catches up
+                        // with INEXTSEND, the oldest pending command is dropped, so that a full
+                        // queue does not read as empty.
                         __context__.SourceCodeLine = 362;
                         SQUEUE [ INEXTSTORE ]  .UpdateValue ( CMD  ) ; 
                         __context__.SourceCodeLine = 363;
@@ -256,6 +254,11 @@ namespace UserModule_MELBEVAN
                             { 
                             __context__.SourceCodeLine = 368;
                             INEXTSTORE = (ushort) ( 1 ) ; 
+                            }
+                        
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (INEXTSTORE == INEXTSEND) ) )  ) ) 
+                            { 
+                            INEXTSEND = (ushort) ( ((INEXTSEND % 20) + 1) ) ; 
                             }
                         
                         }

@@ -171,16 +171,16 @@ namespace UserModule_MELBEVAN
             for (I  = __FN_FORSTART_VAL__1; (__FN_FORSTEP_VAL__1 > 0)  ? ( (I  >= __FN_FORSTART_VAL__1) && (I  <= __FN_FOREND_VAL__1) ) : ( (I  <= __FN_FORSTART_VAL__1) && (I  >= __FN_FOREND_VAL__1) ) ; I  += (short)__FN_FORSTEP_VAL__1) 
                 { 
                 __context__.SourceCodeLine = 477;
-                if ( Functions.TestForTrue  ( ( Functions.Find( GENERALTOKEN[ I ] , JSONDATA ))  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.Find( "\"" + GENERALTOKEN[ I ] + "\"" , JSONDATA ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 479;
-                    INDEX1 = (short) ( (Functions.Find( GENERALTOKEN[ I ] , JSONDATA ) + Functions.Length( GENERALTOKEN[ I ] )) + 3 ) ; 
+                    INDEX1 = (short) ( (Functions.Find( "\"" + GENERALTOKEN[ I ] + "\"" , JSONDATA ) + Functions.Length( GENERALTOKEN[ I ] )) + 4 ) ; 
                     __context__.SourceCodeLine = 480;
                     // The value ends at whichever of the next comma or the next newline comes
                     // first, counted from the value start. This lets the last field of an object,
-                    // which has no comma, end at its line break. If neither is found, Find gives 0
-                    // and the comparison and length below follow from that 0.
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (Functions.Find( "," , JSONDATA , (int)( INDEX1 ) ) < Functions.Find( "\n" , JSONDATA , (int)( INDEX1 ) )) ))  ) ) 
+                    // which has no comma, end at its line break. A comma that Find does not find
+                    // (0) does not count.
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (Functions.Find( "," , JSONDATA , (int)( INDEX1 ) ) > 0) && (Functions.Find( "," , JSONDATA , (int)( INDEX1 ) ) < Functions.Find( "\n" , JSONDATA , (int)( INDEX1 ) )) ))  ) ) 
                         {
                         __context__.SourceCodeLine = 481;
                         // This is a length, not an end position: the comma position minus the
@@ -202,11 +202,10 @@ namespace UserModule_MELBEVAN
                     if ( Functions.TestForTrue  ( ( Functions.Find( "\"" , TEMPSTRING ))  ) ) 
                         {
                         __context__.SourceCodeLine = 488;
-                        // Dropping the first and last character removes the surrounding quotes.
-                        // For example, "AB12" has length 6, and Mid from 2 for 4 gives AB12. This
-                        // assumes the slice ends right at the closing quote, with no trailing
-                        // space or carriage return.
-                        TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  (int)( 2 ) ,  (int)( (Functions.Length( TEMPSTRING ) - 2) ) )  ) ; 
+                        // The text between the opening quote and the next quote is kept. For
+                        // example, in "AB12" the closing quote is at 6, and Mid from 2 for 4 gives
+                        // AB12. A trailing space or carriage return after it is dropped.
+                        TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  (int)( 2 ) ,  (int)( (Functions.Find( "\"" , TEMPSTRING , 2 ) - 2) ) )  ) ; 
                         }
                     
                     __context__.SourceCodeLine = 490;
@@ -233,17 +232,18 @@ namespace UserModule_MELBEVAN
             for (I  = __FN_FORSTART_VAL__2; (__FN_FORSTEP_VAL__2 > 0)  ? ( (I  >= __FN_FORSTART_VAL__2) && (I  <= __FN_FOREND_VAL__2) ) : ( (I  <= __FN_FORSTART_VAL__2) && (I  >= __FN_FOREND_VAL__2) ) ; I  += (short)__FN_FORSTEP_VAL__2) 
                 { 
                 __context__.SourceCodeLine = 500;
-                if ( Functions.TestForTrue  ( ( Functions.Find( CONFIGURATIONTOKEN[ I ] , JSONDATA ))  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.Find( "\"" + CONFIGURATIONTOKEN[ I ] + "\"" , JSONDATA ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 502;
-                    // This is the same value-start rule as for the general fields: key position
-                    // plus key length plus 3 steps over the closing quote, the colon and the
-                    // space.
-                    INDEX1 = (short) ( (Functions.Find( CONFIGURATIONTOKEN[ I ] , JSONDATA ) + Functions.Length( CONFIGURATIONTOKEN[ I ] )) + 3 ) ; 
+                    // This is the same value-start rule as for the general fields: the key is
+                    // found with its quotes, so a key inside a longer key does not match, and the
+                    // position of its opening quote plus key length plus 4 steps over both
+                    // quotes, the colon and the space.
+                    INDEX1 = (short) ( (Functions.Find( "\"" + CONFIGURATIONTOKEN[ I ] + "\"" , JSONDATA ) + Functions.Length( CONFIGURATIONTOKEN[ I ] )) + 4 ) ; 
                     __context__.SourceCodeLine = 503;
                     // The value ends at the earlier of the next comma or the next newline, so the
                     // last field in the object still ends at its line break.
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (Functions.Find( "," , JSONDATA , (int)( INDEX1 ) ) < Functions.Find( "\n" , JSONDATA , (int)( INDEX1 ) )) ))  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (Functions.Find( "," , JSONDATA , (int)( INDEX1 ) ) > 0) && (Functions.Find( "," , JSONDATA , (int)( INDEX1 ) ) < Functions.Find( "\n" , JSONDATA , (int)( INDEX1 ) )) ))  ) ) 
                         {
                         __context__.SourceCodeLine = 504;
                         INDEX2 = (short) ( Functions.Find( "," , JSONDATA , (int)( INDEX1 ) ) - INDEX1 ) ; 
@@ -261,9 +261,9 @@ namespace UserModule_MELBEVAN
                     if ( Functions.TestForTrue  ( ( Functions.Find( "\"" , TEMPSTRING ))  ) ) 
                         {
                         __context__.SourceCodeLine = 511;
-                        // The outer quotes are stripped by dropping the first and last character
-                        // of the slice.
-                        TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  (int)( 2 ) ,  (int)( (Functions.Length( TEMPSTRING ) - 2) ) )  ) ; 
+                        // The outer quotes are stripped by keeping the text between the first
+                        // quote and the next one.
+                        TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  (int)( 2 ) ,  (int)( (Functions.Find( "\"" , TEMPSTRING , 2 ) - 2) ) )  ) ; 
                         }
                     
                     __context__.SourceCodeLine = 513;

@@ -70,6 +70,7 @@ namespace Tests
             rig.Host.Set("OPERATIONMODE", 2);
             rig.PollFor("OPERATIONMODE_FB", "2");
             rig.Host.Set("LAPTOPSWITCHMODE", 1);
+            rig.Host.Set("LAPTOPSOURCE", 2);
             rig.Host.Set("DISPLAYPRIORITY", 2);
             rig.Host.Set("HOSTMEETINGPRIORITY", 2);
             rig.Host.Push("LAPTOPSCALER");
@@ -78,6 +79,7 @@ namespace Tests
             rig.Host.Set("USBDEVICEPOWER_LHDMI", 7);
             rig.PollFor("USBDEVICEPOWER_LHDMI_FB", "7");
             Assert.Equal("1", rig["LAPTOPSWITCHMODE_FB"]);
+            Assert.Equal("2", rig["LAPTOPSOURCE_FB"]);
             Assert.Equal("2", rig["DISPLAYPRIORITY_FB"]);
             Assert.Equal("2", rig["HOSTMEETINGPRIORITY_FB"]);
             Assert.Equal("1", rig["LAPTOPSCALER_FB"]);

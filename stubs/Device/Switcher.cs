@@ -140,9 +140,9 @@ namespace Device
             Text("mac", "02:00:00:00:00:01"); Text("serial", Model + "0001"); Field("dhcp", 0);
             Text("ip", "127.0.0.1"); Text("subnet", "255.0.0.0"); Text("gateway", "0.0.0.0");
             var keys = new[] {
-                ("opMode", "OPMODE"), ("usbHost", "USBHOST"), ("displaySrc", "DISPLAYSRC"), ("shareSrc", "SHARESRC"), ("laptopSrc", "LAPTOPSRC"),
+                ("opMode", "OPMODE"), ("usbHost", "USBHOST"), ("displaySrc", "DISPLAYSRC"), ("shareSrc", "SHARESRC"),
                 ("usbHostSwMode", "USBHOSTSWMODE"), ("priorUsbHost", "PRIORUSBHOST"), ("displaySrcSwMode", "DISPLAYSWMODE"), ("priorDisplaySrc", "PRIORDISPLAYSRC"),
-                ("shareSrcSwMode", "SHARESWMODE"), ("priorShareSrc", "PRIORSHARESRC"), ("laptopSrcSwMode", "LAPTOPSWMODE"), ("priorLaptopSrc", "PRIORLAPTOPSRC"),
+                ("shareSrcSwMode", "SHARESWMODE"), ("priorShareSrc", "PRIORSHARESRC"), ("laptopSrcSwMode", "LAPTOPSWMODE"), ("laptopSrc", "LAPTOPSRC"), ("priorLaptopSrc", "PRIORLAPTOPSRC"),
                 ("usbc4K60En", "USBC4K60EN"), ("usbDevEn0", "USBDEVEN0"), ("usbDevEn1", "USBDEVEN1"), ("usbDevEn2", "USBDEVEN2"), ("usbDevEn3", "USBDEVEN3"),
                 ("scaler0", "SCALER0"), ("scaler1", "SCALER1"), ("scaler2", "SCALER2"), ("autoHdmiCecPwr", "AUTOHDMICECPWR"),
                 ("cecPassthroughEn", "CECPASSTHROUGHEN"), ("priorHostMeeting", "PRIORHOSTMEETING") };
