@@ -307,9 +307,10 @@ public void WTIMEOUT_CallbackFn ( object stateInfo )
 				// reply can raise it again.
 				DEVICECONNECTED_FB  .Value = (uint) ( 0 ) ; 
 				__context__.SourceCodeLine = 246;
-				// Clear the pending command so that a late reply is not matched against a command
-				// that has already given up.
+				// Clear the pending command and its status mark so that a late reply, or the next
+				// command's reply, is not matched against a command that has already given up.
 				MCOMMAND  .UpdateValue ( ""  ) ; 
+				ISTATUSREQUEST = (ushort) ( 0 ) ; 
 				__context__.SourceCodeLine = 247;
 				// Reset both queue indices to 1 so the queue starts over from its first slot after
 				// a timeout.

@@ -71,6 +71,13 @@ namespace Tests
             rig.PollFor("DISPLAYSOURCE_FB", "0");
             Assert.Equal(new[] { "DISPLAYSRC 2", "DISPLAYSRC 0" }, rig.SentLines()[sent..(sent + 2)]);
             Assert.Equal("1", rig["DEVICECONNECTED_FB"]);
+
+            rig.Answering = false;
+            rig.Host.Push("STATUS");
+            rig.WaitFor("DEVICECONNECTED_FB", "0", 12);
+            rig.Answering = true;
+            rig.Host.Push("DISPLAYSCALER");
+            rig.WaitFor("DISPLAYSCALER_FB", "1");
         }
 
         [Fact]
