@@ -10,7 +10,7 @@ namespace UserModule_MELBEVAN
         /// Runs when the wait expires and queues a STATUS request through the same send path as
         /// every other command.
         /// </summary>
-        public void __SPLS_TMPVAR__WAITLABEL_6___CallbackFn( object stateInfo )
+        public void REBOOTDELAY_CallbackFn( object stateInfo )
         {
         
             try
@@ -33,7 +33,7 @@ namespace UserModule_MELBEVAN
     /// Runs when the wait expires. In Telnet mode TELNETEN 1 is queued ahead of STATUS, so the
     /// status request goes out after it.
     /// </summary>
-    public void __SPLS_TMPVAR__WAITLABEL_7___CallbackFn( object stateInfo )
+    public void FACTORYDEFAULTDELAY_CallbackFn( object stateInfo )
     {
     
         try

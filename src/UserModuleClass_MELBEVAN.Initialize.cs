@@ -38,7 +38,7 @@ namespace UserModule_MELBEVAN
             SMAJOR = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 2, this );
             SMINOR = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 2, this );
             // Link length text is capped at 4 characters.
-            SLINKLENGHT = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 4, this );
+            SLINKLENGTH = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 4, this );
             _URL = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255, this );
             // The REST request buffers allow 2048 characters of headers and 4096 of body.
             // RESPONSE_CONTENT matches the 4096-byte TCP client buffer below.
@@ -396,8 +396,8 @@ namespace UserModule_MELBEVAN
             // Each wait callback is created once here and reused every time its wait is scheduled.
             WTIMEOUT_Callback = new WaitFunction( WTIMEOUT_CallbackFn );
             POLLDELAY_Callback = new WaitFunction( POLLDELAY_CallbackFn );
-            __SPLS_TMPVAR__WAITLABEL_6___Callback = new WaitFunction( __SPLS_TMPVAR__WAITLABEL_6___CallbackFn );
-            __SPLS_TMPVAR__WAITLABEL_7___Callback = new WaitFunction( __SPLS_TMPVAR__WAITLABEL_7___CallbackFn );
+            REBOOTDELAY_Callback = new WaitFunction( REBOOTDELAY_CallbackFn );
+            FACTORYDEFAULTDELAY_Callback = new WaitFunction( FACTORYDEFAULTDELAY_CallbackFn );
             TELNETDELAY_Callback = new WaitFunction( TELNETDELAY_CallbackFn );
             
             // Socket status and receive events from the TCP client go to separate handlers.

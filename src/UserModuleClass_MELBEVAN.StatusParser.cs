@@ -325,7 +325,7 @@ namespace UserModule_MELBEVAN
                                                 __context__.SourceCodeLine = 1204;
                                                 // S+ wait times are in hundredths of a second, so
                                                 // 400 is about 4 seconds before the callback runs.
-                                                CreateWait ( "__SPLS_TMPVAR__WAITLABEL_6__" , 400 , __SPLS_TMPVAR__WAITLABEL_6___Callback ) ;
+                                                CreateWait ( "REBOOTDELAY" , 400 , REBOOTDELAY_Callback ) ;
                                                 } 
                                             
                                             else 
@@ -344,7 +344,7 @@ namespace UserModule_MELBEVAN
                                                         }
                                                     
                                                     __context__.SourceCodeLine = 1214;
-                                                    CreateWait ( "__SPLS_TMPVAR__WAITLABEL_7__" , 400 , __SPLS_TMPVAR__WAITLABEL_7___Callback ) ;
+                                                    CreateWait ( "FACTORYDEFAULTDELAY" , 400 , FACTORYDEFAULTDELAY_Callback ) ;
                                                     }
                                                 
                                                 }
@@ -826,17 +826,17 @@ namespace UserModule_MELBEVAN
                                 }
                             
                             __context__.SourceCodeLine = 1422;
-                            // SLINKLENGHT keeps the last cable length text, so LINKLENGTH_FB
+                            // SLINKLENGTH keeps the last cable length text, so LINKLENGTH_FB
                             // changes only when the reported length changes.
                             if (Functions.TestForTrue(Functions.Find( "HDBTCABLEL" , S )))
                                 {
                                 __context__.SourceCodeLine = 1424;
-                                if (Functions.TestForTrue(Functions.BoolToInt( SLINKLENGHT  != Functions.Mid( S , (int)( START ) , (int)( END ) ) )))
+                                if (Functions.TestForTrue(Functions.BoolToInt( SLINKLENGTH  != Functions.Mid( S , (int)( START ) , (int)( END ) ) )))
                                     { 
                                     __context__.SourceCodeLine = 1426;
-                                    SLINKLENGHT  .UpdateValue ( Functions.Mid( S , (int)( START ) , (int)( END ) )  ) ; 
+                                    SLINKLENGTH  .UpdateValue ( Functions.Mid( S , (int)( START ) , (int)( END ) )  ) ; 
                                     __context__.SourceCodeLine = 1427;
-                                    LINKLENGTH_FB  .UpdateValue ( SLINKLENGHT  ) ; 
+                                    LINKLENGTH_FB  .UpdateValue ( SLINKLENGTH  ) ; 
                                     } 
                                 
                                 }

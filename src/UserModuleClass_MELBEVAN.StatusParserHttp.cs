@@ -16,7 +16,7 @@ namespace UserModule_MELBEVAN
             { 
             CrestronString RESPONSECOMMAND = new CrestronString( CrestronStringEncoding.eEncodingASCII, 4096, this );
             CrestronString JSRESPONSE = new CrestronString( CrestronStringEncoding.eEncodingASCII, 255, this );
-            CrestronString ZXCTEST = new CrestronString( CrestronStringEncoding.eEncodingASCII, 255, this );
+            CrestronString LINKVALUE = new CrestronString( CrestronStringEncoding.eEncodingASCII, 255, this );
             ushort I = 0;
             
             
@@ -596,19 +596,19 @@ namespace UserModule_MELBEVAN
                                         // is expected to be followed by a comma.
                                         END = (ushort) ( Functions.Find( "," , RESPONSECOMMAND , (int)( START ) ) - START ) ; 
                                         __context__.SourceCodeLine = 1013;
-                                        ZXCTEST  .UpdateValue ( Functions.Mid( RESPONSECOMMAND ,(int)( START ) , (int)( END ) )  ) ; 
+                                        LINKVALUE  .UpdateValue ( Functions.Mid( RESPONSECOMMAND ,(int)( START ) , (int)( END ) )  ) ; 
                                         __context__.SourceCodeLine = 1014;
                                         // A quoted value loses its first and last characters. For
                                         // example, a captured "40m" in quotes becomes 40m, while
                                         // unquoted numbers are used as they are.
-                                        if ( Functions.TestForTrue  ( ( Functions.Find( "\"" , ZXCTEST ))  ) ) 
+                                        if ( Functions.TestForTrue  ( ( Functions.Find( "\"" , LINKVALUE ))  ) ) 
                                             {
                                             __context__.SourceCodeLine = 1016;
-                                            ZXCTEST  .UpdateValue ( Functions.Mid( ZXCTEST ,(int)( 2 ) , (int)( (Functions.Length( ZXCTEST ) - 2) ) )  ) ; 
+                                            LINKVALUE  .UpdateValue ( Functions.Mid( LINKVALUE ,(int)( 2 ) , (int)( (Functions.Length( LINKVALUE ) - 2) ) )  ) ; 
                                             }
                                         
                                         __context__.SourceCodeLine = 1018;
-                                        LINKINFO [ I ]. UpdateValue ( ZXCTEST ) ; 
+                                        LINKINFO [ I ]. UpdateValue ( LINKVALUE ) ; 
                                         } 
                                     
                                     else 
@@ -635,10 +635,10 @@ namespace UserModule_MELBEVAN
                                 else 
                                     { 
                                     __context__.SourceCodeLine = 1030;
-                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( SLINKLENGHT != LINKINFO[2] ))  ) ) 
+                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( SLINKLENGTH != LINKINFO[2] ))  ) ) 
                                         { 
                                         __context__.SourceCodeLine = 1032;
-                                        SLINKLENGHT  .UpdateValue ( LINKINFO [ 2 ]  ) ; 
+                                        SLINKLENGTH  .UpdateValue ( LINKINFO [ 2 ]  ) ; 
                                         __context__.SourceCodeLine = 1033;
                                         // A length of "0" clears the output instead of showing
                                         // zero, while the cached value still records "0" so it is
@@ -646,7 +646,7 @@ namespace UserModule_MELBEVAN
                                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( LINKINFO[2] != "0" ))  ) ) 
                                             {
                                             __context__.SourceCodeLine = 1034;
-                                            LINKLENGTH_FB  .UpdateValue ( SLINKLENGHT  ) ; 
+                                            LINKLENGTH_FB  .UpdateValue ( SLINKLENGTH  ) ; 
                                             }
                                         
                                         else 

@@ -198,7 +198,6 @@ namespace UserModule_MELBEVAN
 	StringParameter COMMMODE;
 	StringParameter IP;
 	StringParameter APITOKEN;
-	ushort I = 0;
 	ushort START = 0;
 	ushort END = 0;
 	ushort ISTATUSREQUEST = 0;
@@ -235,7 +234,7 @@ namespace UserModule_MELBEVAN
 	CrestronString[] SVIDEOMEM;
 	CrestronString SMAJOR;
 	CrestronString SMINOR;
-	CrestronString SLINKLENGHT;
+	CrestronString SLINKLENGTH;
 	SplusTcpClient TCPCLIENT;
 	CrestronString _URL;
 	CrestronString _HEADERS;
@@ -258,8 +257,8 @@ namespace UserModule_MELBEVAN
 	CrestronString[] LINKINFO;
 	WaitFunction WTIMEOUT_Callback;
 	WaitFunction POLLDELAY_Callback;
-	WaitFunction __SPLS_TMPVAR__WAITLABEL_6___Callback;
-	WaitFunction __SPLS_TMPVAR__WAITLABEL_7___Callback;
+	WaitFunction REBOOTDELAY_Callback;
+	WaitFunction FACTORYDEFAULTDELAY_Callback;
 	WaitFunction TELNETDELAY_Callback;
 	SplusNVRAM _SplusNVRAM;
 	/// <summary>
