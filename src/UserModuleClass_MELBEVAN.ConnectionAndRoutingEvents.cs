@@ -84,9 +84,9 @@ public void TELNETDELAY_CallbackFn( object stateInfo )
         __LocalWait__.RemoveFromList();
         
         __context__.SourceCodeLine = 1482;
-        // Socket status 2 is the connected state. Any other state when the wait expires counts as
-        // a failed connection.
-        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( TCPCLIENT.SocketStatus == 2 ) )  ) ) 
+        // SOCKET_CONNECTED (2) is the connected state. Any other state when the wait expires
+        // counts as a failed connection.
+        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( TCPCLIENT.SocketStatus == SOCKET_CONNECTED ) )  ) ) 
             { 
             __context__.SourceCodeLine = 1484;
             if ( Functions.TestForTrue  ( ( DEBUG  .Value)  ) ) 

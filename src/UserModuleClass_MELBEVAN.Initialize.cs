@@ -141,209 +141,209 @@ namespace UserModule_MELBEVAN
             // For every input and output, the number passed to the constructor is also the key
             // used to add it to its list. The two must stay equal, or a lookup by join number will
             // not find this object. Each list keeps its own numbering, starting at 0.
-            MODULE_ENABLE = new Crestron.Logos.SplusObjects.DigitalInput( 0, this );
-            m_DigitalInputList.Add( 0, MODULE_ENABLE );
+            MODULE_ENABLE = new Crestron.Logos.SplusObjects.DigitalInput( MODULE_ENABLE__DigitalInput__, this );
+            m_DigitalInputList.Add( MODULE_ENABLE__DigitalInput__, MODULE_ENABLE );
             
-            HOST_BUTTON = new Crestron.Logos.SplusObjects.DigitalInput( 1, this );
-            m_DigitalInputList.Add( 1, HOST_BUTTON );
+            HOST_BUTTON = new Crestron.Logos.SplusObjects.DigitalInput( HOST_BUTTON__DigitalInput__, this );
+            m_DigitalInputList.Add( HOST_BUTTON__DigitalInput__, HOST_BUTTON );
             
-            FACTORYDEFAULT = new Crestron.Logos.SplusObjects.DigitalInput( 2, this );
-            m_DigitalInputList.Add( 2, FACTORYDEFAULT );
+            FACTORYDEFAULT = new Crestron.Logos.SplusObjects.DigitalInput( FACTORYDEFAULT__DigitalInput__, this );
+            m_DigitalInputList.Add( FACTORYDEFAULT__DigitalInput__, FACTORYDEFAULT );
             
-            REBOOT = new Crestron.Logos.SplusObjects.DigitalInput( 3, this );
-            m_DigitalInputList.Add( 3, REBOOT );
+            REBOOT = new Crestron.Logos.SplusObjects.DigitalInput( REBOOT__DigitalInput__, this );
+            m_DigitalInputList.Add( REBOOT__DigitalInput__, REBOOT );
             
-            VERSION = new Crestron.Logos.SplusObjects.DigitalInput( 4, this );
-            m_DigitalInputList.Add( 4, VERSION );
+            VERSION = new Crestron.Logos.SplusObjects.DigitalInput( VERSION__DigitalInput__, this );
+            m_DigitalInputList.Add( VERSION__DigitalInput__, VERSION );
             
-            STATUS = new Crestron.Logos.SplusObjects.DigitalInput( 5, this );
-            m_DigitalInputList.Add( 5, STATUS );
+            STATUS = new Crestron.Logos.SplusObjects.DigitalInput( STATUS__DigitalInput__, this );
+            m_DigitalInputList.Add( STATUS__DigitalInput__, STATUS );
             
-            USBC4K60EN = new Crestron.Logos.SplusObjects.DigitalInput( 6, this );
-            m_DigitalInputList.Add( 6, USBC4K60EN );
+            USBC4K60EN = new Crestron.Logos.SplusObjects.DigitalInput( USBC4K60EN__DigitalInput__, this );
+            m_DigitalInputList.Add( USBC4K60EN__DigitalInput__, USBC4K60EN );
             
-            DISPLAYSCALER = new Crestron.Logos.SplusObjects.DigitalInput( 7, this );
-            m_DigitalInputList.Add( 7, DISPLAYSCALER );
+            DISPLAYSCALER = new Crestron.Logos.SplusObjects.DigitalInput( DISPLAYSCALER__DigitalInput__, this );
+            m_DigitalInputList.Add( DISPLAYSCALER__DigitalInput__, DISPLAYSCALER );
             
-            SHARESCALER = new Crestron.Logos.SplusObjects.DigitalInput( 8, this );
-            m_DigitalInputList.Add( 8, SHARESCALER );
+            SHARESCALER = new Crestron.Logos.SplusObjects.DigitalInput( SHARESCALER__DigitalInput__, this );
+            m_DigitalInputList.Add( SHARESCALER__DigitalInput__, SHARESCALER );
             
-            LAPTOPSCALER = new Crestron.Logos.SplusObjects.DigitalInput( 9, this );
-            m_DigitalInputList.Add( 9, LAPTOPSCALER );
+            LAPTOPSCALER = new Crestron.Logos.SplusObjects.DigitalInput( LAPTOPSCALER__DigitalInput__, this );
+            m_DigitalInputList.Add( LAPTOPSCALER__DigitalInput__, LAPTOPSCALER );
             
-            DISPLAYCECPOWERON = new Crestron.Logos.SplusObjects.DigitalInput( 10, this );
-            m_DigitalInputList.Add( 10, DISPLAYCECPOWERON );
+            DISPLAYCECPOWERON = new Crestron.Logos.SplusObjects.DigitalInput( DISPLAYCECPOWERON__DigitalInput__, this );
+            m_DigitalInputList.Add( DISPLAYCECPOWERON__DigitalInput__, DISPLAYCECPOWERON );
             
-            DISPLAYCECPOWEROFF = new Crestron.Logos.SplusObjects.DigitalInput( 11, this );
-            m_DigitalInputList.Add( 11, DISPLAYCECPOWEROFF );
+            DISPLAYCECPOWEROFF = new Crestron.Logos.SplusObjects.DigitalInput( DISPLAYCECPOWEROFF__DigitalInput__, this );
+            m_DigitalInputList.Add( DISPLAYCECPOWEROFF__DigitalInput__, DISPLAYCECPOWEROFF );
             
-            CECPASSTHROUGH = new Crestron.Logos.SplusObjects.DigitalInput( 12, this );
-            m_DigitalInputList.Add( 12, CECPASSTHROUGH );
+            CECPASSTHROUGH = new Crestron.Logos.SplusObjects.DigitalInput( CECPASSTHROUGH__DigitalInput__, this );
+            m_DigitalInputList.Add( CECPASSTHROUGH__DigitalInput__, CECPASSTHROUGH );
             
-            AUTOHDMICECPOWER = new Crestron.Logos.SplusObjects.DigitalInput( 13, this );
-            m_DigitalInputList.Add( 13, AUTOHDMICECPOWER );
+            AUTOHDMICECPOWER = new Crestron.Logos.SplusObjects.DigitalInput( AUTOHDMICECPOWER__DigitalInput__, this );
+            m_DigitalInputList.Add( AUTOHDMICECPOWER__DigitalInput__, AUTOHDMICECPOWER );
             
-            POLL = new Crestron.Logos.SplusObjects.DigitalInput( 14, this );
-            m_DigitalInputList.Add( 14, POLL );
+            POLL = new Crestron.Logos.SplusObjects.DigitalInput( POLL__DigitalInput__, this );
+            m_DigitalInputList.Add( POLL__DigitalInput__, POLL );
             
-            DEBUG = new Crestron.Logos.SplusObjects.DigitalInput( 15, this );
-            m_DigitalInputList.Add( 15, DEBUG );
+            DEBUG = new Crestron.Logos.SplusObjects.DigitalInput( DEBUG__DigitalInput__, this );
+            m_DigitalInputList.Add( DEBUG__DigitalInput__, DEBUG );
             
             // HOSTMEETING is read from index 1: the loop stores elements at i + 1, so the valid
             // indices are 1 to 3 and index 0 is never filled.
             HOSTMEETING = new Crestron.Logos.SplusObjects.InOutArray<Crestron.Logos.SplusObjects.DigitalInput>( 3, this );
             for ( uint i = 0; i < 3; i++ )
             {
-                // Each element gets join 16 + i, so elements 1, 2 and 3 sit on digital inputs 16,
-                // 17 and 18. The second argument, 16, is the base join of the array. Moving the
-                // array means changing both numbers.
-                HOSTMEETING[ i + 1 ] = new Crestron.Logos.SplusObjects.DigitalInput( 16 + i, 16, this );
-                m_DigitalInputList.Add( 16 + i, HOSTMEETING[ i + 1 ] );
+                // Each element gets join HOSTMEETING__DigitalInput__ (16) + i, so elements 1, 2 and
+                // 3 sit on digital inputs 16, 17 and 18. The second argument is the base join of
+                // the array.
+                HOSTMEETING[ i + 1 ] = new Crestron.Logos.SplusObjects.DigitalInput( HOSTMEETING__DigitalInput__ + i, HOSTMEETING__DigitalInput__, this );
+                m_DigitalInputList.Add( HOSTMEETING__DigitalInput__ + i, HOSTMEETING[ i + 1 ] );
             }
             
             // Digital outputs are numbered 0 to 8, separately from the digital inputs.
-            DEVICECONNECTED_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 0, this );
-            m_DigitalOutputList.Add( 0, DEVICECONNECTED_FB );
+            DEVICECONNECTED_FB = new Crestron.Logos.SplusObjects.DigitalOutput( DEVICECONNECTED_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( DEVICECONNECTED_FB__DigitalOutput__, DEVICECONNECTED_FB );
             
-            USBC4K60EN_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 1, this );
-            m_DigitalOutputList.Add( 1, USBC4K60EN_FB );
+            USBC4K60EN_FB = new Crestron.Logos.SplusObjects.DigitalOutput( USBC4K60EN_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( USBC4K60EN_FB__DigitalOutput__, USBC4K60EN_FB );
             
-            CECPASSTHROUGH_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 2, this );
-            m_DigitalOutputList.Add( 2, CECPASSTHROUGH_FB );
+            CECPASSTHROUGH_FB = new Crestron.Logos.SplusObjects.DigitalOutput( CECPASSTHROUGH_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( CECPASSTHROUGH_FB__DigitalOutput__, CECPASSTHROUGH_FB );
             
-            AUTOHDMICECPOWER_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 3, this );
-            m_DigitalOutputList.Add( 3, AUTOHDMICECPOWER_FB );
+            AUTOHDMICECPOWER_FB = new Crestron.Logos.SplusObjects.DigitalOutput( AUTOHDMICECPOWER_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( AUTOHDMICECPOWER_FB__DigitalOutput__, AUTOHDMICECPOWER_FB );
             
-            DISPLAYSCALER_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 4, this );
-            m_DigitalOutputList.Add( 4, DISPLAYSCALER_FB );
+            DISPLAYSCALER_FB = new Crestron.Logos.SplusObjects.DigitalOutput( DISPLAYSCALER_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( DISPLAYSCALER_FB__DigitalOutput__, DISPLAYSCALER_FB );
             
-            SHARESCALER_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 5, this );
-            m_DigitalOutputList.Add( 5, SHARESCALER_FB );
+            SHARESCALER_FB = new Crestron.Logos.SplusObjects.DigitalOutput( SHARESCALER_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( SHARESCALER_FB__DigitalOutput__, SHARESCALER_FB );
             
-            LAPTOPSCALER_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 6, this );
-            m_DigitalOutputList.Add( 6, LAPTOPSCALER_FB );
+            LAPTOPSCALER_FB = new Crestron.Logos.SplusObjects.DigitalOutput( LAPTOPSCALER_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( LAPTOPSCALER_FB__DigitalOutput__, LAPTOPSCALER_FB );
             
-            LINK_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 7, this );
-            m_DigitalOutputList.Add( 7, LINK_FB );
+            LINK_FB = new Crestron.Logos.SplusObjects.DigitalOutput( LINK_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( LINK_FB__DigitalOutput__, LINK_FB );
             
-            TCPTUNNELING_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 8, this );
-            m_DigitalOutputList.Add( 8, TCPTUNNELING_FB );
+            TCPTUNNELING_FB = new Crestron.Logos.SplusObjects.DigitalOutput( TCPTUNNELING_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( TCPTUNNELING_FB__DigitalOutput__, TCPTUNNELING_FB );
             
             // Analog inputs are numbered 0 to 17, and analog outputs 0 to 18. The output numbers
             // are one higher than the matching input, because output 0 holds the socket status.
-            HOSTMEETINGPRIORITY = new Crestron.Logos.SplusObjects.AnalogInput( 0, this );
-            m_AnalogInputList.Add( 0, HOSTMEETINGPRIORITY );
+            HOSTMEETINGPRIORITY = new Crestron.Logos.SplusObjects.AnalogInput( HOSTMEETINGPRIORITY__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( HOSTMEETINGPRIORITY__AnalogSerialInput__, HOSTMEETINGPRIORITY );
             
-            DISPLAYSOURCE = new Crestron.Logos.SplusObjects.AnalogInput( 1, this );
-            m_AnalogInputList.Add( 1, DISPLAYSOURCE );
+            DISPLAYSOURCE = new Crestron.Logos.SplusObjects.AnalogInput( DISPLAYSOURCE__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( DISPLAYSOURCE__AnalogSerialInput__, DISPLAYSOURCE );
             
-            SHARESOURCE = new Crestron.Logos.SplusObjects.AnalogInput( 2, this );
-            m_AnalogInputList.Add( 2, SHARESOURCE );
+            SHARESOURCE = new Crestron.Logos.SplusObjects.AnalogInput( SHARESOURCE__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( SHARESOURCE__AnalogSerialInput__, SHARESOURCE );
             
-            USB_HOST = new Crestron.Logos.SplusObjects.AnalogInput( 3, this );
-            m_AnalogInputList.Add( 3, USB_HOST );
+            USB_HOST = new Crestron.Logos.SplusObjects.AnalogInput( USB_HOST__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( USB_HOST__AnalogSerialInput__, USB_HOST );
             
-            LAPTOPSOURCE = new Crestron.Logos.SplusObjects.AnalogInput( 4, this );
-            m_AnalogInputList.Add( 4, LAPTOPSOURCE );
+            LAPTOPSOURCE = new Crestron.Logos.SplusObjects.AnalogInput( LAPTOPSOURCE__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( LAPTOPSOURCE__AnalogSerialInput__, LAPTOPSOURCE );
             
-            OPERATIONMODE = new Crestron.Logos.SplusObjects.AnalogInput( 5, this );
-            m_AnalogInputList.Add( 5, OPERATIONMODE );
+            OPERATIONMODE = new Crestron.Logos.SplusObjects.AnalogInput( OPERATIONMODE__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( OPERATIONMODE__AnalogSerialInput__, OPERATIONMODE );
             
-            USBSWITCHMODE = new Crestron.Logos.SplusObjects.AnalogInput( 6, this );
-            m_AnalogInputList.Add( 6, USBSWITCHMODE );
+            USBSWITCHMODE = new Crestron.Logos.SplusObjects.AnalogInput( USBSWITCHMODE__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( USBSWITCHMODE__AnalogSerialInput__, USBSWITCHMODE );
             
-            USBPRIORITY = new Crestron.Logos.SplusObjects.AnalogInput( 7, this );
-            m_AnalogInputList.Add( 7, USBPRIORITY );
+            USBPRIORITY = new Crestron.Logos.SplusObjects.AnalogInput( USBPRIORITY__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( USBPRIORITY__AnalogSerialInput__, USBPRIORITY );
             
-            DISPLAYSWITCHMODE = new Crestron.Logos.SplusObjects.AnalogInput( 8, this );
-            m_AnalogInputList.Add( 8, DISPLAYSWITCHMODE );
+            DISPLAYSWITCHMODE = new Crestron.Logos.SplusObjects.AnalogInput( DISPLAYSWITCHMODE__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( DISPLAYSWITCHMODE__AnalogSerialInput__, DISPLAYSWITCHMODE );
             
-            DISPLAYPRIORITY = new Crestron.Logos.SplusObjects.AnalogInput( 9, this );
-            m_AnalogInputList.Add( 9, DISPLAYPRIORITY );
+            DISPLAYPRIORITY = new Crestron.Logos.SplusObjects.AnalogInput( DISPLAYPRIORITY__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( DISPLAYPRIORITY__AnalogSerialInput__, DISPLAYPRIORITY );
             
-            SHARESWITCHMODE = new Crestron.Logos.SplusObjects.AnalogInput( 10, this );
-            m_AnalogInputList.Add( 10, SHARESWITCHMODE );
+            SHARESWITCHMODE = new Crestron.Logos.SplusObjects.AnalogInput( SHARESWITCHMODE__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( SHARESWITCHMODE__AnalogSerialInput__, SHARESWITCHMODE );
             
-            SHAREPRIORITY = new Crestron.Logos.SplusObjects.AnalogInput( 11, this );
-            m_AnalogInputList.Add( 11, SHAREPRIORITY );
+            SHAREPRIORITY = new Crestron.Logos.SplusObjects.AnalogInput( SHAREPRIORITY__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( SHAREPRIORITY__AnalogSerialInput__, SHAREPRIORITY );
             
-            LAPTOPSWITCHMODE = new Crestron.Logos.SplusObjects.AnalogInput( 12, this );
-            m_AnalogInputList.Add( 12, LAPTOPSWITCHMODE );
+            LAPTOPSWITCHMODE = new Crestron.Logos.SplusObjects.AnalogInput( LAPTOPSWITCHMODE__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( LAPTOPSWITCHMODE__AnalogSerialInput__, LAPTOPSWITCHMODE );
             
-            LAPTOPPRIORITY = new Crestron.Logos.SplusObjects.AnalogInput( 13, this );
-            m_AnalogInputList.Add( 13, LAPTOPPRIORITY );
+            LAPTOPPRIORITY = new Crestron.Logos.SplusObjects.AnalogInput( LAPTOPPRIORITY__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( LAPTOPPRIORITY__AnalogSerialInput__, LAPTOPPRIORITY );
             
-            USBDEVICEPOWER_ROOMPC = new Crestron.Logos.SplusObjects.AnalogInput( 14, this );
-            m_AnalogInputList.Add( 14, USBDEVICEPOWER_ROOMPC );
+            USBDEVICEPOWER_ROOMPC = new Crestron.Logos.SplusObjects.AnalogInput( USBDEVICEPOWER_ROOMPC__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( USBDEVICEPOWER_ROOMPC__AnalogSerialInput__, USBDEVICEPOWER_ROOMPC );
             
-            USBDEVICEPOWER_LUSBC = new Crestron.Logos.SplusObjects.AnalogInput( 15, this );
-            m_AnalogInputList.Add( 15, USBDEVICEPOWER_LUSBC );
+            USBDEVICEPOWER_LUSBC = new Crestron.Logos.SplusObjects.AnalogInput( USBDEVICEPOWER_LUSBC__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( USBDEVICEPOWER_LUSBC__AnalogSerialInput__, USBDEVICEPOWER_LUSBC );
             
-            USBDEVICEPOWER_LHDMI = new Crestron.Logos.SplusObjects.AnalogInput( 16, this );
-            m_AnalogInputList.Add( 16, USBDEVICEPOWER_LHDMI );
+            USBDEVICEPOWER_LHDMI = new Crestron.Logos.SplusObjects.AnalogInput( USBDEVICEPOWER_LHDMI__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( USBDEVICEPOWER_LHDMI__AnalogSerialInput__, USBDEVICEPOWER_LHDMI );
             
-            USBDEVICEPOWER_NOHOST = new Crestron.Logos.SplusObjects.AnalogInput( 17, this );
-            m_AnalogInputList.Add( 17, USBDEVICEPOWER_NOHOST );
+            USBDEVICEPOWER_NOHOST = new Crestron.Logos.SplusObjects.AnalogInput( USBDEVICEPOWER_NOHOST__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( USBDEVICEPOWER_NOHOST__AnalogSerialInput__, USBDEVICEPOWER_NOHOST );
             
-            TELNETSOCKETSTATUS_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 0, this );
-            m_AnalogOutputList.Add( 0, TELNETSOCKETSTATUS_FB );
+            TELNETSOCKETSTATUS_FB = new Crestron.Logos.SplusObjects.AnalogOutput( TELNETSOCKETSTATUS_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( TELNETSOCKETSTATUS_FB__AnalogSerialOutput__, TELNETSOCKETSTATUS_FB );
             
-            DISPLAYSOURCE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 1, this );
-            m_AnalogOutputList.Add( 1, DISPLAYSOURCE_FB );
+            DISPLAYSOURCE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( DISPLAYSOURCE_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( DISPLAYSOURCE_FB__AnalogSerialOutput__, DISPLAYSOURCE_FB );
             
-            SHARESOURCE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 2, this );
-            m_AnalogOutputList.Add( 2, SHARESOURCE_FB );
+            SHARESOURCE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( SHARESOURCE_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( SHARESOURCE_FB__AnalogSerialOutput__, SHARESOURCE_FB );
             
-            USB_HOST_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 3, this );
-            m_AnalogOutputList.Add( 3, USB_HOST_FB );
+            USB_HOST_FB = new Crestron.Logos.SplusObjects.AnalogOutput( USB_HOST_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( USB_HOST_FB__AnalogSerialOutput__, USB_HOST_FB );
             
-            LAPTOPSOURCE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 4, this );
-            m_AnalogOutputList.Add( 4, LAPTOPSOURCE_FB );
+            LAPTOPSOURCE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( LAPTOPSOURCE_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( LAPTOPSOURCE_FB__AnalogSerialOutput__, LAPTOPSOURCE_FB );
             
-            HOSTMEETINGPRIORITY_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 5, this );
-            m_AnalogOutputList.Add( 5, HOSTMEETINGPRIORITY_FB );
+            HOSTMEETINGPRIORITY_FB = new Crestron.Logos.SplusObjects.AnalogOutput( HOSTMEETINGPRIORITY_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( HOSTMEETINGPRIORITY_FB__AnalogSerialOutput__, HOSTMEETINGPRIORITY_FB );
             
-            OPERATIONMODE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 6, this );
-            m_AnalogOutputList.Add( 6, OPERATIONMODE_FB );
+            OPERATIONMODE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( OPERATIONMODE_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( OPERATIONMODE_FB__AnalogSerialOutput__, OPERATIONMODE_FB );
             
-            USBSWITCHMODE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 7, this );
-            m_AnalogOutputList.Add( 7, USBSWITCHMODE_FB );
+            USBSWITCHMODE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( USBSWITCHMODE_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( USBSWITCHMODE_FB__AnalogSerialOutput__, USBSWITCHMODE_FB );
             
-            USBPRIORITY_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 8, this );
-            m_AnalogOutputList.Add( 8, USBPRIORITY_FB );
+            USBPRIORITY_FB = new Crestron.Logos.SplusObjects.AnalogOutput( USBPRIORITY_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( USBPRIORITY_FB__AnalogSerialOutput__, USBPRIORITY_FB );
             
-            DISPLAYSWITCHMODE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 9, this );
-            m_AnalogOutputList.Add( 9, DISPLAYSWITCHMODE_FB );
+            DISPLAYSWITCHMODE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( DISPLAYSWITCHMODE_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( DISPLAYSWITCHMODE_FB__AnalogSerialOutput__, DISPLAYSWITCHMODE_FB );
             
-            DISPLAYPRIORITY_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 10, this );
-            m_AnalogOutputList.Add( 10, DISPLAYPRIORITY_FB );
+            DISPLAYPRIORITY_FB = new Crestron.Logos.SplusObjects.AnalogOutput( DISPLAYPRIORITY_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( DISPLAYPRIORITY_FB__AnalogSerialOutput__, DISPLAYPRIORITY_FB );
             
-            SHARESWITCHMODE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 11, this );
-            m_AnalogOutputList.Add( 11, SHARESWITCHMODE_FB );
+            SHARESWITCHMODE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( SHARESWITCHMODE_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( SHARESWITCHMODE_FB__AnalogSerialOutput__, SHARESWITCHMODE_FB );
             
-            SHAREPRIORITY_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 12, this );
-            m_AnalogOutputList.Add( 12, SHAREPRIORITY_FB );
+            SHAREPRIORITY_FB = new Crestron.Logos.SplusObjects.AnalogOutput( SHAREPRIORITY_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( SHAREPRIORITY_FB__AnalogSerialOutput__, SHAREPRIORITY_FB );
             
-            LAPTOPSWITCHMODE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 13, this );
-            m_AnalogOutputList.Add( 13, LAPTOPSWITCHMODE_FB );
+            LAPTOPSWITCHMODE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( LAPTOPSWITCHMODE_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( LAPTOPSWITCHMODE_FB__AnalogSerialOutput__, LAPTOPSWITCHMODE_FB );
             
-            LAPTOPPRIORITY_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 14, this );
-            m_AnalogOutputList.Add( 14, LAPTOPPRIORITY_FB );
+            LAPTOPPRIORITY_FB = new Crestron.Logos.SplusObjects.AnalogOutput( LAPTOPPRIORITY_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( LAPTOPPRIORITY_FB__AnalogSerialOutput__, LAPTOPPRIORITY_FB );
             
-            USBDEVICEPOWER_ROOMPC_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 15, this );
-            m_AnalogOutputList.Add( 15, USBDEVICEPOWER_ROOMPC_FB );
+            USBDEVICEPOWER_ROOMPC_FB = new Crestron.Logos.SplusObjects.AnalogOutput( USBDEVICEPOWER_ROOMPC_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( USBDEVICEPOWER_ROOMPC_FB__AnalogSerialOutput__, USBDEVICEPOWER_ROOMPC_FB );
             
-            USBDEVICEPOWER_LUSBC_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 16, this );
-            m_AnalogOutputList.Add( 16, USBDEVICEPOWER_LUSBC_FB );
+            USBDEVICEPOWER_LUSBC_FB = new Crestron.Logos.SplusObjects.AnalogOutput( USBDEVICEPOWER_LUSBC_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( USBDEVICEPOWER_LUSBC_FB__AnalogSerialOutput__, USBDEVICEPOWER_LUSBC_FB );
             
-            USBDEVICEPOWER_LHDMI_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 17, this );
-            m_AnalogOutputList.Add( 17, USBDEVICEPOWER_LHDMI_FB );
+            USBDEVICEPOWER_LHDMI_FB = new Crestron.Logos.SplusObjects.AnalogOutput( USBDEVICEPOWER_LHDMI_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( USBDEVICEPOWER_LHDMI_FB__AnalogSerialOutput__, USBDEVICEPOWER_LHDMI_FB );
             
-            USBDEVICEPOWER_NOHOST_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 18, this );
-            m_AnalogOutputList.Add( 18, USBDEVICEPOWER_NOHOST_FB );
+            USBDEVICEPOWER_NOHOST_FB = new Crestron.Logos.SplusObjects.AnalogOutput( USBDEVICEPOWER_NOHOST_FB__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( USBDEVICEPOWER_NOHOST_FB__AnalogSerialOutput__, USBDEVICEPOWER_NOHOST_FB );
             
-            // String outputs take their join numbers from the named constants rather than from
-            // literal numbers. The same constant must be used in the constructor and in Add.
+            // String outputs continue the analog output numbering. The same constant must be used
+            // in the constructor and in Add.
             FIRMV = new Crestron.Logos.SplusObjects.StringOutput( FIRMV__AnalogSerialOutput__, this );
             m_StringOutputList.Add( FIRMV__AnalogSerialOutput__, FIRMV );
             
@@ -379,19 +379,19 @@ namespace UserModule_MELBEVAN
             
             // RX$ is the only string input, on join 18. It can buffer up to 65534 characters, far
             // more than the 4096-byte TCP buffer.
-            RX__DOLLAR__ = new Crestron.Logos.SplusObjects.BufferInput( 18, 65534, this );
-            m_StringInputList.Add( 18, RX__DOLLAR__ );
+            RX__DOLLAR__ = new Crestron.Logos.SplusObjects.BufferInput( RX__DOLLAR____AnalogSerialInput__, 65534, this );
+            m_StringInputList.Add( RX__DOLLAR____AnalogSerialInput__, RX__DOLLAR__ );
             
             // The parameters use joins 10, 11 and 12, which are kept in their own list apart from
             // the inputs.
-            COMMMODE = new Crestron.Logos.SplusObjects.StringParameter( 10, this );
-            m_ParameterList.Add( 10, COMMMODE );
+            COMMMODE = new Crestron.Logos.SplusObjects.StringParameter( COMMMODE__Parameter__, this );
+            m_ParameterList.Add( COMMMODE__Parameter__, COMMMODE );
             
-            IP = new Crestron.Logos.SplusObjects.StringParameter( 11, this );
-            m_ParameterList.Add( 11, IP );
+            IP = new Crestron.Logos.SplusObjects.StringParameter( IP__Parameter__, this );
+            m_ParameterList.Add( IP__Parameter__, IP );
             
-            APITOKEN = new Crestron.Logos.SplusObjects.StringParameter( 12, this );
-            m_ParameterList.Add( 12, APITOKEN );
+            APITOKEN = new Crestron.Logos.SplusObjects.StringParameter( APITOKEN__Parameter__, this );
+            m_ParameterList.Add( APITOKEN__Parameter__, APITOKEN );
             
             // Each wait callback is created once here and reused every time its wait is scheduled.
             WTIMEOUT_Callback = new WaitFunction( WTIMEOUT_CallbackFn );
