@@ -163,12 +163,9 @@ namespace UserModule_MELBEVAN
             __context__.SourceCodeLine = 469;
             VIDEOGENERALTOKEN[(int)(5)].UpdateValue ( "hdcp" ) ; 
             __context__.SourceCodeLine = 474;
-            short __FN_FORSTART_VAL__1 = (short) (1);
             // The loop runs from 1 to the number of rows in the token array, so the output array
             // needs at least that many rows.
-            short __FN_FOREND_VAL__1 = (short)Functions.GetNumArrayRows( GENERALTOKEN ); 
-            int __FN_FORSTEP_VAL__1 = (int)1; 
-            for (I  = __FN_FORSTART_VAL__1; (__FN_FORSTEP_VAL__1 > 0)  ? ( (I  >= __FN_FORSTART_VAL__1) && (I  <= __FN_FOREND_VAL__1) ) : ( (I  <= __FN_FORSTART_VAL__1) && (I  >= __FN_FOREND_VAL__1) ) ; I  += (short)__FN_FORSTEP_VAL__1) 
+            for ( I = 1; I <= Functions.GetNumArrayRows( GENERALTOKEN ); I++ ) 
                 { 
                 __context__.SourceCodeLine = 477;
                 if ( Functions.TestForTrue  ( ( Functions.Find( "\"" + GENERALTOKEN[ I ] + "\"" , JSONDATA ))  ) ) 
@@ -226,10 +223,7 @@ namespace UserModule_MELBEVAN
                 } 
             
             __context__.SourceCodeLine = 497;
-            short __FN_FORSTART_VAL__2 = (short) (1);
-            short __FN_FOREND_VAL__2 = (short)Functions.GetNumArrayRows( CONFIGURATIONTOKEN ); 
-            int __FN_FORSTEP_VAL__2 = (int)1; 
-            for (I  = __FN_FORSTART_VAL__2; (__FN_FORSTEP_VAL__2 > 0)  ? ( (I  >= __FN_FORSTART_VAL__2) && (I  <= __FN_FOREND_VAL__2) ) : ( (I  <= __FN_FORSTART_VAL__2) && (I  >= __FN_FOREND_VAL__2) ) ; I  += (short)__FN_FORSTEP_VAL__2) 
+            for ( I = 1; I <= Functions.GetNumArrayRows( CONFIGURATIONTOKEN ); I++ ) 
                 { 
                 __context__.SourceCodeLine = 500;
                 if ( Functions.TestForTrue  ( ( Functions.Find( "\"" + CONFIGURATIONTOKEN[ I ] + "\"" , JSONDATA ))  ) ) 
@@ -299,10 +293,7 @@ namespace UserModule_MELBEVAN
                 // than its buffer cannot be held whole.
                 SECTION  .UpdateValue ( Functions.Mid ( JSONDATA ,  (int)( INDEX1 ) ,  (int)( INDEX2 ) )  ) ; 
                 __context__.SourceCodeLine = 528;
-                short __FN_FORSTART_VAL__3 = (short) (1);
-                short __FN_FOREND_VAL__3 = (short)Functions.GetNumArrayRows( VIDEOGENERALTOKEN ); 
-                int __FN_FORSTEP_VAL__3 = (int)1; 
-                for (I  = __FN_FORSTART_VAL__3; (__FN_FORSTEP_VAL__3 > 0)  ? ( (I  >= __FN_FORSTART_VAL__3) && (I  <= __FN_FOREND_VAL__3) ) : ( (I  <= __FN_FORSTART_VAL__3) && (I  >= __FN_FOREND_VAL__3) ) ; I  += (short)__FN_FORSTEP_VAL__3) 
+                for ( I = 1; I <= Functions.GetNumArrayRows( VIDEOGENERALTOKEN ); I++ ) 
                     { 
                     __context__.SourceCodeLine = 531;
                     if ( Functions.TestForTrue  ( ( Functions.Find( VIDEOGENERALTOKEN[ I ] , SECTION ))  ) ) 
@@ -368,10 +359,7 @@ namespace UserModule_MELBEVAN
                 __context__.SourceCodeLine = 557;
                 SECTION  .UpdateValue ( Functions.Mid ( JSONDATA ,  (int)( INDEX1 ) ,  (int)( INDEX2 ) )  ) ; 
                 __context__.SourceCodeLine = 559;
-                short __FN_FORSTART_VAL__4 = (short) (1);
-                short __FN_FOREND_VAL__4 = (short)Functions.GetNumArrayRows( VIDEOGENERALTOKEN ); 
-                int __FN_FORSTEP_VAL__4 = (int)1; 
-                for (I  = __FN_FORSTART_VAL__4; (__FN_FORSTEP_VAL__4 > 0)  ? ( (I  >= __FN_FORSTART_VAL__4) && (I  <= __FN_FOREND_VAL__4) ) : ( (I  <= __FN_FORSTART_VAL__4) && (I  >= __FN_FOREND_VAL__4) ) ; I  += (short)__FN_FORSTEP_VAL__4) 
+                for ( I = 1; I <= Functions.GetNumArrayRows( VIDEOGENERALTOKEN ); I++ ) 
                     { 
                     __context__.SourceCodeLine = 562;
                     if ( Functions.TestForTrue  ( ( Functions.Find( VIDEOGENERALTOKEN[ I ] , SECTION ))  ) ) 
@@ -431,10 +419,7 @@ namespace UserModule_MELBEVAN
                 __context__.SourceCodeLine = 588;
                 SECTION  .UpdateValue ( Functions.Mid ( JSONDATA ,  (int)( INDEX1 ) ,  (int)( INDEX2 ) )  ) ; 
                 __context__.SourceCodeLine = 590;
-                short __FN_FORSTART_VAL__5 = (short) (1);
-                short __FN_FOREND_VAL__5 = (short)Functions.GetNumArrayRows( VIDEOGENERALTOKEN ); 
-                int __FN_FORSTEP_VAL__5 = (int)1; 
-                for (I  = __FN_FORSTART_VAL__5; (__FN_FORSTEP_VAL__5 > 0)  ? ( (I  >= __FN_FORSTART_VAL__5) && (I  <= __FN_FOREND_VAL__5) ) : ( (I  <= __FN_FORSTART_VAL__5) && (I  >= __FN_FOREND_VAL__5) ) ; I  += (short)__FN_FORSTEP_VAL__5) 
+                for ( I = 1; I <= Functions.GetNumArrayRows( VIDEOGENERALTOKEN ); I++ ) 
                     { 
                     __context__.SourceCodeLine = 593;
                     if ( Functions.TestForTrue  ( ( Functions.Find( VIDEOGENERALTOKEN[ I ] , SECTION ))  ) ) 
@@ -493,10 +478,7 @@ namespace UserModule_MELBEVAN
                 __context__.SourceCodeLine = 619;
                 SECTION  .UpdateValue ( Functions.Mid ( JSONDATA ,  (int)( INDEX1 ) ,  (int)( INDEX2 ) )  ) ; 
                 __context__.SourceCodeLine = 621;
-                short __FN_FORSTART_VAL__6 = (short) (1);
-                short __FN_FOREND_VAL__6 = (short)Functions.GetNumArrayRows( VIDEOGENERALTOKEN ); 
-                int __FN_FORSTEP_VAL__6 = (int)1; 
-                for (I  = __FN_FORSTART_VAL__6; (__FN_FORSTEP_VAL__6 > 0)  ? ( (I  >= __FN_FORSTART_VAL__6) && (I  <= __FN_FOREND_VAL__6) ) : ( (I  <= __FN_FORSTART_VAL__6) && (I  >= __FN_FOREND_VAL__6) ) ; I  += (short)__FN_FORSTEP_VAL__6) 
+                for ( I = 1; I <= Functions.GetNumArrayRows( VIDEOGENERALTOKEN ); I++ ) 
                     { 
                     __context__.SourceCodeLine = 624;
                     if ( Functions.TestForTrue  ( ( Functions.Find( VIDEOGENERALTOKEN[ I ] , SECTION ))  ) ) 
@@ -555,10 +537,7 @@ namespace UserModule_MELBEVAN
                 __context__.SourceCodeLine = 650;
                 SECTION  .UpdateValue ( Functions.Mid ( JSONDATA ,  (int)( INDEX1 ) ,  (int)( INDEX2 ) )  ) ; 
                 __context__.SourceCodeLine = 652;
-                short __FN_FORSTART_VAL__7 = (short) (1);
-                short __FN_FOREND_VAL__7 = (short)Functions.GetNumArrayRows( VIDEOGENERALTOKEN ); 
-                int __FN_FORSTEP_VAL__7 = (int)1; 
-                for (I  = __FN_FORSTART_VAL__7; (__FN_FORSTEP_VAL__7 > 0)  ? ( (I  >= __FN_FORSTART_VAL__7) && (I  <= __FN_FOREND_VAL__7) ) : ( (I  <= __FN_FORSTART_VAL__7) && (I  >= __FN_FOREND_VAL__7) ) ; I  += (short)__FN_FORSTEP_VAL__7) 
+                for ( I = 1; I <= Functions.GetNumArrayRows( VIDEOGENERALTOKEN ); I++ ) 
                     { 
                     __context__.SourceCodeLine = 655;
                     if ( Functions.TestForTrue  ( ( Functions.Find( VIDEOGENERALTOKEN[ I ] , SECTION ))  ) ) 
@@ -617,10 +596,7 @@ namespace UserModule_MELBEVAN
                 __context__.SourceCodeLine = 680;
                 SECTION  .UpdateValue ( Functions.Mid ( JSONDATA ,  (int)( INDEX1 ) ,  (int)( INDEX2 ) )  ) ; 
                 __context__.SourceCodeLine = 682;
-                short __FN_FORSTART_VAL__8 = (short) (1);
-                short __FN_FOREND_VAL__8 = (short)Functions.GetNumArrayRows( VIDEOGENERALTOKEN ); 
-                int __FN_FORSTEP_VAL__8 = (int)1; 
-                for (I  = __FN_FORSTART_VAL__8; (__FN_FORSTEP_VAL__8 > 0)  ? ( (I  >= __FN_FORSTART_VAL__8) && (I  <= __FN_FOREND_VAL__8) ) : ( (I  <= __FN_FORSTART_VAL__8) && (I  >= __FN_FOREND_VAL__8) ) ; I  += (short)__FN_FORSTEP_VAL__8) 
+                for ( I = 1; I <= Functions.GetNumArrayRows( VIDEOGENERALTOKEN ); I++ ) 
                     { 
                     __context__.SourceCodeLine = 685;
                     if ( Functions.TestForTrue  ( ( Functions.Find( VIDEOGENERALTOKEN[ I ] , SECTION ))  ) ) 

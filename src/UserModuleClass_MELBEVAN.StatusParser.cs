@@ -102,10 +102,9 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( IDISPLAYSRC == IUSBHOST )))
                                     {
                                     __context__.SourceCodeLine = 1111;
-                                    int __SPLS_TMPVAR__SWTCH_1__ = ((int)DISPLAYSOURCE_FB  .Value);
                                     
                                         { 
-                                        if (Functions.TestForTrue(Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == 0 )))
+                                        if (Functions.TestForTrue(Functions.BoolToInt ( DISPLAYSOURCE_FB.Value == 0 )))
                                             { 
                                             __context__.SourceCodeLine = 1115;
                                             HOSTMEETING_FB  .UpdateValue ( "RoomPC"  ) ; 
@@ -113,7 +112,7 @@ namespace UserModule_MELBEVAN
                                         
                                         else 
                                             {
-                                            if (Functions.TestForTrue(Functions.BoolToInt (__SPLS_TMPVAR__SWTCH_1__ == 1)))
+                                            if (Functions.TestForTrue(Functions.BoolToInt (DISPLAYSOURCE_FB.Value == 1)))
                                                 {
                                                 __context__.SourceCodeLine = 1119;
                                                 HOSTMEETING_FB  .UpdateValue ( "Laptop USB-C"  ) ; 
@@ -121,7 +120,7 @@ namespace UserModule_MELBEVAN
                                             
                                             else 
                                                 {
-                                                if (Functions.TestForTrue(Functions.BoolToInt (__SPLS_TMPVAR__SWTCH_1__ == 2)))
+                                                if (Functions.TestForTrue(Functions.BoolToInt (DISPLAYSOURCE_FB.Value == 2)))
                                                     {
                                                     __context__.SourceCodeLine = 1123;
                                                     HOSTMEETING_FB  .UpdateValue ( "Laptop HDMI"  ) ; 
@@ -149,10 +148,9 @@ namespace UserModule_MELBEVAN
                                     if (Functions.TestForTrue(Functions.BoolToInt( IDISPLAYSRC == 3 )))
                                         {
                                         __context__.SourceCodeLine = 1133;
-                                        int __SPLS_TMPVAR__SWTCH_2__ = ((int)SHARESOURCE_FB  .Value);
                                         
                                             { 
-                                            if (Functions.TestForTrue(Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_2__ == 0 )))
+                                            if (Functions.TestForTrue(Functions.BoolToInt ( SHARESOURCE_FB.Value == 0 )))
                                                 { 
                                                 __context__.SourceCodeLine = 1137;
                                                 HOSTMEETING_FB  .UpdateValue ( "RoomPC"  ) ; 
@@ -160,7 +158,7 @@ namespace UserModule_MELBEVAN
                                             
                                             else 
                                                 {
-                                                if (Functions.TestForTrue(Functions.BoolToInt (__SPLS_TMPVAR__SWTCH_2__ == 1)))
+                                                if (Functions.TestForTrue(Functions.BoolToInt (SHARESOURCE_FB.Value == 1)))
                                                     {
                                                     __context__.SourceCodeLine = 1141;
                                                     HOSTMEETING_FB  .UpdateValue ( "Laptop USB-C"  ) ; 
@@ -168,7 +166,7 @@ namespace UserModule_MELBEVAN
                                                 
                                                 else 
                                                     {
-                                                    if (Functions.TestForTrue(Functions.BoolToInt (__SPLS_TMPVAR__SWTCH_2__ == 2)))
+                                                    if (Functions.TestForTrue(Functions.BoolToInt (SHARESOURCE_FB.Value == 2)))
                                                         {
                                                         __context__.SourceCodeLine = 1145;
                                                         HOSTMEETING_FB  .UpdateValue ( "Laptop HDMI"  ) ; 
@@ -196,10 +194,9 @@ namespace UserModule_MELBEVAN
                                         if (Functions.TestForTrue(Functions.BoolToInt( IDISPLAYSRC == 4 )))
                                             {
                                             __context__.SourceCodeLine = 1155;
-                                            int __SPLS_TMPVAR__SWTCH_3__ = ((int)LAPTOPSOURCE_FB  .Value);
                                             
                                                 { 
-                                                if (Functions.TestForTrue(Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_3__ == 0 )))
+                                                if (Functions.TestForTrue(Functions.BoolToInt ( LAPTOPSOURCE_FB.Value == 0 )))
                                                     { 
                                                     __context__.SourceCodeLine = 1159;
                                                     HOSTMEETING_FB  .UpdateValue ( "RoomPC"  ) ; 
@@ -207,7 +204,7 @@ namespace UserModule_MELBEVAN
                                                 
                                                 else 
                                                     {
-                                                    if (Functions.TestForTrue(Functions.BoolToInt (__SPLS_TMPVAR__SWTCH_3__ == 1)))
+                                                    if (Functions.TestForTrue(Functions.BoolToInt (LAPTOPSOURCE_FB.Value == 1)))
                                                         {
                                                         __context__.SourceCodeLine = 1163;
                                                         HOSTMEETING_FB  .UpdateValue ( "Laptop USB-C"  ) ; 
@@ -215,7 +212,7 @@ namespace UserModule_MELBEVAN
                                                     
                                                     else 
                                                         {
-                                                        if (Functions.TestForTrue(Functions.BoolToInt (__SPLS_TMPVAR__SWTCH_3__ == 2)))
+                                                        if (Functions.TestForTrue(Functions.BoolToInt (LAPTOPSOURCE_FB.Value == 2)))
                                                             {
                                                             __context__.SourceCodeLine = 1167;
                                                             HOSTMEETING_FB  .UpdateValue ( "Laptop HDMI"  ) ; 

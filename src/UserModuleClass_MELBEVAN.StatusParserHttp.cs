@@ -575,10 +575,7 @@ namespace UserModule_MELBEVAN
                                 __context__.SourceCodeLine = 1001;
                                 LINKINFOTOKEN [ 2 ] .UpdateValue ( "HdbtCableLength"  ) ; 
                                 __context__.SourceCodeLine = 1003;
-                                ushort __FN_FORSTART_VAL__1 = (ushort) ( 1 );
-                                ushort __FN_FOREND_VAL__1 = (ushort)Functions.GetNumArrayRows( LINKINFOTOKEN );
-                                int __FN_FORSTEP_VAL__1 = (int)1;
-                                for ( I  = __FN_FORSTART_VAL__1; (__FN_FORSTEP_VAL__1 > 0)  ? ( (I  >= __FN_FORSTART_VAL__1) && (I  <= __FN_FOREND_VAL__1) ) : ( (I  <= __FN_FORSTART_VAL__1) && (I  >= __FN_FOREND_VAL__1) ) ; I  += (ushort)__FN_FORSTEP_VAL__1) 
+                                for ( I = 1; I <= Functions.GetNumArrayRows( LINKINFOTOKEN ); I++ ) 
                                     { 
                                     __context__.SourceCodeLine = 1006;
                                     if ( Functions.TestForTrue  ( ( Functions.Find( LINKINFOTOKEN[ I ] , RESPONSECOMMAND ))  ) ) 
