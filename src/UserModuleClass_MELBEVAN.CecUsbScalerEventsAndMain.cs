@@ -427,7 +427,7 @@ public void SIMPLHTTPSCLIENTRESPONSEHANDLER ( ushort STATUSCODE , Crestron.Simpl
         // Only the low 16 bits of CONTENTLENGTH reach the parser, so a body of 70000 bytes is
         // reported as 4464 (70000 - 65536), and a negative length wraps the same way through the
         // uint cast.
-        STATUSPARSERHTTP (  __context__ , (ushort)( STATUSCODE ) , (Crestron.Logos.SplusObjects.CrestronString) ( MESSAGEBODY.ToString() ), (ushort)( Crestron.Logos.SplusLibrary.Functions.LowWord( (uint)( CONTENTLENGTH ) ) )) ; 
+        STATUSPARSERHTTP (  __context__ , STATUSCODE , MESSAGEBODY.ToString(), (ushort)( Crestron.Logos.SplusLibrary.Functions.LowWord( (uint)( CONTENTLENGTH ) ) )) ; 
         
         
     }
@@ -450,20 +450,20 @@ public override object FunctionMain (  object __obj__ )
         WaitForInitializationComplete ( ) ; 
         __context__.SourceCodeLine = 2102;
         // Connection feedback starts at 0 until a reply proves otherwise.
-        DEVICECONNECTED_FB.Value = (ushort) ( 0 ) ; 
+        DEVICECONNECTED_FB.Value = 0 ; 
         __context__.SourceCodeLine = 2104;
-        IREADY = (ushort) ( 1 ) ; 
+        IREADY = 1 ; 
         __context__.SourceCodeLine = 2105;
         // INEXTSEND and INEXTSTORE both start at 1, so sending and storing begin at the same queue
         // slot.
-        INEXTSEND = (ushort) ( 1 ) ; 
+        INEXTSEND = 1 ; 
         __context__.SourceCodeLine = 2106;
-        INEXTSTORE = (ushort) ( 1 ) ; 
+        INEXTSTORE = 1 ; 
         __context__.SourceCodeLine = 2109;
         // IDISPLAYSRC and IUSBHOST start at 5, a value the handlers here never send as a host.
-        IDISPLAYSRC = (ushort) ( 5 ) ; 
+        IDISPLAYSRC = 5 ; 
         __context__.SourceCodeLine = 2110;
-        IUSBHOST = (ushort) ( 5 ) ; 
+        IUSBHOST = 5 ; 
         __context__.SourceCodeLine = 2111;
         // Every queue slot is emptied so nothing left from before startup is sent.
         Crestron.Logos.SplusLibrary.Functions.SetArray( SQUEUE, "") ; 

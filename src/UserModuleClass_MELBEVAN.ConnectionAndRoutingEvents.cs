@@ -101,17 +101,17 @@ public void TELNETDELAY_CallbackFn( object stateInfo )
             Functions.ClearBuffer ( TCPCLIENT .  SocketRxBuf ) ; 
             __context__.SourceCodeLine = 1486;
             // These flags are all set to 1 together, once per successful connect.
-            ICTRLSCHANGED = (ushort) ( 1 ) ; 
+            ICTRLSCHANGED = 1 ; 
             __context__.SourceCodeLine = 1487;
-            IREADY = (ushort) ( 1 ) ; 
+            IREADY = 1 ; 
             __context__.SourceCodeLine = 1488;
-            INEXTSEND = (ushort) ( 1 ) ; 
+            INEXTSEND = 1 ; 
             __context__.SourceCodeLine = 1489;
-            INEXTSTORE = (ushort) ( 1 ) ; 
+            INEXTSTORE = 1 ; 
             __context__.SourceCodeLine = 1490;
-            READYTOPOLL = (ushort) ( 1 ) ; 
+            READYTOPOLL = 1 ; 
             __context__.SourceCodeLine = 1491;
-            MODULE_ENABLE_DLY = (ushort) ( 1 ) ; 
+            MODULE_ENABLE_DLY = 1 ; 
             __context__.SourceCodeLine = 1493;
             // Queues one SCALER command each for 0, 1 and 2, in that order, right after
             // connecting.
@@ -137,9 +137,9 @@ public void TELNETDELAY_CallbackFn( object stateInfo )
             // This repeats for as long as MODULE_ENABLE stays high.
             Functions.SocketDisconnectClient ( TCPCLIENT ) ; 
             __context__.SourceCodeLine = 1503;
-            Functions.Delay ( (int) ( 100 ) ) ; 
+            Functions.Delay ( 100 ) ; 
             __context__.SourceCodeLine = 1504;
-            Functions.SocketConnectClient ( TCPCLIENT , IP , (ushort)( 23 ) , (ushort)( 0 ) ) ; 
+            Functions.SocketConnectClient ( TCPCLIENT , IP , 23 , 0 ) ; 
             }
         
         

@@ -49,119 +49,119 @@ namespace UserModule_MELBEVAN
             __context__.SourceCodeLine = 408;
             Functions.SetArray( LAPTOPINFO , ""); 
             __context__.SourceCodeLine = 410;
-            GENERALTOKEN[(int)(1)].UpdateValue ( "major" ) ; 
+            GENERALTOKEN[1].UpdateValue ( "major" ) ; 
             __context__.SourceCodeLine = 411;
-            GENERALTOKEN[(int)(2)].UpdateValue ( "minor" ) ; 
+            GENERALTOKEN[2].UpdateValue ( "minor" ) ; 
             __context__.SourceCodeLine = 412;
-            GENERALTOKEN[(int)(3)].UpdateValue ( "hwmajor" ) ; 
+            GENERALTOKEN[3].UpdateValue ( "hwmajor" ) ; 
             __context__.SourceCodeLine = 413;
-            GENERALTOKEN[(int)(4)].UpdateValue ( "hwminor" ) ; 
+            GENERALTOKEN[4].UpdateValue ( "hwminor" ) ; 
             __context__.SourceCodeLine = 414;
-            GENERALTOKEN[(int)(5)].UpdateValue ( "mac" ) ; 
+            GENERALTOKEN[5].UpdateValue ( "mac" ) ; 
             __context__.SourceCodeLine = 415;
-            GENERALTOKEN[(int)(6)].UpdateValue ( "serial" ) ; 
+            GENERALTOKEN[6].UpdateValue ( "serial" ) ; 
             __context__.SourceCodeLine = 416;
-            GENERALTOKEN[(int)(7)].UpdateValue ( "dhcp" ) ; 
+            GENERALTOKEN[7].UpdateValue ( "dhcp" ) ; 
             __context__.SourceCodeLine = 417;
-            GENERALTOKEN[(int)(8)].UpdateValue ( "ip" ) ; 
+            GENERALTOKEN[8].UpdateValue ( "ip" ) ; 
             __context__.SourceCodeLine = 418;
-            GENERALTOKEN[(int)(9)].UpdateValue ( "subnet" ) ; 
+            GENERALTOKEN[9].UpdateValue ( "subnet" ) ; 
             __context__.SourceCodeLine = 419;
-            GENERALTOKEN[(int)(10)].UpdateValue ( "gateway" ) ; 
+            GENERALTOKEN[10].UpdateValue ( "gateway" ) ; 
             __context__.SourceCodeLine = 422;
-            CONFIGURATIONTOKEN[(int)(1)].UpdateValue ( "opMode" ) ; 
+            CONFIGURATIONTOKEN[1].UpdateValue ( "opMode" ) ; 
             __context__.SourceCodeLine = 423;
-            CONFIGURATIONTOKEN[(int)(2)].UpdateValue ( "usbHost" ) ; 
+            CONFIGURATIONTOKEN[2].UpdateValue ( "usbHost" ) ; 
             __context__.SourceCodeLine = 424;
-            CONFIGURATIONTOKEN[(int)(3)].UpdateValue ( "displaySrc" ) ; 
+            CONFIGURATIONTOKEN[3].UpdateValue ( "displaySrc" ) ; 
             __context__.SourceCodeLine = 425;
-            CONFIGURATIONTOKEN[(int)(4)].UpdateValue ( "shareSrc" ) ; 
+            CONFIGURATIONTOKEN[4].UpdateValue ( "shareSrc" ) ; 
             __context__.SourceCodeLine = 426;
-            CONFIGURATIONTOKEN[(int)(5)].UpdateValue ( "usbHostSwMode" ) ; 
+            CONFIGURATIONTOKEN[5].UpdateValue ( "usbHostSwMode" ) ; 
             __context__.SourceCodeLine = 427;
-            CONFIGURATIONTOKEN[(int)(6)].UpdateValue ( "priorUsbHost" ) ; 
+            CONFIGURATIONTOKEN[6].UpdateValue ( "priorUsbHost" ) ; 
             __context__.SourceCodeLine = 428;
-            CONFIGURATIONTOKEN[(int)(7)].UpdateValue ( "displaySrcSwMode" ) ; 
+            CONFIGURATIONTOKEN[7].UpdateValue ( "displaySrcSwMode" ) ; 
             __context__.SourceCodeLine = 429;
-            CONFIGURATIONTOKEN[(int)(8)].UpdateValue ( "priorDisplaySrc" ) ; 
+            CONFIGURATIONTOKEN[8].UpdateValue ( "priorDisplaySrc" ) ; 
             __context__.SourceCodeLine = 430;
-            CONFIGURATIONTOKEN[(int)(9)].UpdateValue ( "shareSrcSwMode" ) ; 
+            CONFIGURATIONTOKEN[9].UpdateValue ( "shareSrcSwMode" ) ; 
             __context__.SourceCodeLine = 431;
-            CONFIGURATIONTOKEN[(int)(10)].UpdateValue ( "priorShareSrc" ) ; 
+            CONFIGURATIONTOKEN[10].UpdateValue ( "priorShareSrc" ) ; 
             __context__.SourceCodeLine = 432;
-            CONFIGURATIONTOKEN[(int)(11)].UpdateValue ( "usbc4K60En" ) ; 
+            CONFIGURATIONTOKEN[11].UpdateValue ( "usbc4K60En" ) ; 
             __context__.SourceCodeLine = 433;
-            CONFIGURATIONTOKEN[(int)(12)].UpdateValue ( "usbcCharging" ) ; 
+            CONFIGURATIONTOKEN[12].UpdateValue ( "usbcCharging" ) ; 
             __context__.SourceCodeLine = 434;
-            CONFIGURATIONTOKEN[(int)(13)].UpdateValue ( "gpi1Function" ) ; 
+            CONFIGURATIONTOKEN[13].UpdateValue ( "gpi1Function" ) ; 
             __context__.SourceCodeLine = 435;
-            CONFIGURATIONTOKEN[(int)(14)].UpdateValue ( "gpi1Mode" ) ; 
+            CONFIGURATIONTOKEN[14].UpdateValue ( "gpi1Mode" ) ; 
             __context__.SourceCodeLine = 436;
-            CONFIGURATIONTOKEN[(int)(15)].UpdateValue ( "gpi2Function" ) ; 
+            CONFIGURATIONTOKEN[15].UpdateValue ( "gpi2Function" ) ; 
             __context__.SourceCodeLine = 437;
-            CONFIGURATIONTOKEN[(int)(16)].UpdateValue ( "gpi2Mode" ) ; 
+            CONFIGURATIONTOKEN[16].UpdateValue ( "gpi2Mode" ) ; 
             __context__.SourceCodeLine = 438;
-            CONFIGURATIONTOKEN[(int)(17)].UpdateValue ( "vout" ) ; 
+            CONFIGURATIONTOKEN[17].UpdateValue ( "vout" ) ; 
             __context__.SourceCodeLine = 439;
-            CONFIGURATIONTOKEN[(int)(18)].UpdateValue ( "baudRate" ) ; 
+            CONFIGURATIONTOKEN[18].UpdateValue ( "baudRate" ) ; 
             __context__.SourceCodeLine = 440;
-            CONFIGURATIONTOKEN[(int)(19)].UpdateValue ( "telnetEn" ) ; 
+            CONFIGURATIONTOKEN[19].UpdateValue ( "telnetEn" ) ; 
             __context__.SourceCodeLine = 441;
-            CONFIGURATIONTOKEN[(int)(20)].UpdateValue ( "httpEn" ) ; 
+            CONFIGURATIONTOKEN[20].UpdateValue ( "httpEn" ) ; 
             __context__.SourceCodeLine = 442;
-            CONFIGURATIONTOKEN[(int)(21)].UpdateValue ( "mdnsEn" ) ; 
+            CONFIGURATIONTOKEN[21].UpdateValue ( "mdnsEn" ) ; 
             __context__.SourceCodeLine = 443;
-            CONFIGURATIONTOKEN[(int)(22)].UpdateValue ( "usbDevEn0" ) ; 
+            CONFIGURATIONTOKEN[22].UpdateValue ( "usbDevEn0" ) ; 
             __context__.SourceCodeLine = 444;
-            CONFIGURATIONTOKEN[(int)(23)].UpdateValue ( "usbDevEn1" ) ; 
+            CONFIGURATIONTOKEN[23].UpdateValue ( "usbDevEn1" ) ; 
             __context__.SourceCodeLine = 445;
-            CONFIGURATIONTOKEN[(int)(24)].UpdateValue ( "usbDevEn2" ) ; 
+            CONFIGURATIONTOKEN[24].UpdateValue ( "usbDevEn2" ) ; 
             __context__.SourceCodeLine = 446;
-            CONFIGURATIONTOKEN[(int)(25)].UpdateValue ( "usbDevEn3" ) ; 
+            CONFIGURATIONTOKEN[25].UpdateValue ( "usbDevEn3" ) ; 
             __context__.SourceCodeLine = 447;
-            CONFIGURATIONTOKEN[(int)(26)].UpdateValue ( "hdcp0" ) ; 
+            CONFIGURATIONTOKEN[26].UpdateValue ( "hdcp0" ) ; 
             __context__.SourceCodeLine = 448;
-            CONFIGURATIONTOKEN[(int)(27)].UpdateValue ( "hdcp1" ) ; 
+            CONFIGURATIONTOKEN[27].UpdateValue ( "hdcp1" ) ; 
             __context__.SourceCodeLine = 449;
-            CONFIGURATIONTOKEN[(int)(28)].UpdateValue ( "hdcp2" ) ; 
+            CONFIGURATIONTOKEN[28].UpdateValue ( "hdcp2" ) ; 
             __context__.SourceCodeLine = 450;
-            CONFIGURATIONTOKEN[(int)(29)].UpdateValue ( "scaler0" ) ; 
+            CONFIGURATIONTOKEN[29].UpdateValue ( "scaler0" ) ; 
             __context__.SourceCodeLine = 451;
-            CONFIGURATIONTOKEN[(int)(30)].UpdateValue ( "scaler1" ) ; 
+            CONFIGURATIONTOKEN[30].UpdateValue ( "scaler1" ) ; 
             __context__.SourceCodeLine = 452;
-            CONFIGURATIONTOKEN[(int)(31)].UpdateValue ( "edid0" ) ; 
+            CONFIGURATIONTOKEN[31].UpdateValue ( "edid0" ) ; 
             __context__.SourceCodeLine = 453;
-            CONFIGURATIONTOKEN[(int)(32)].UpdateValue ( "edid1" ) ; 
+            CONFIGURATIONTOKEN[32].UpdateValue ( "edid1" ) ; 
             __context__.SourceCodeLine = 454;
-            CONFIGURATIONTOKEN[(int)(33)].UpdateValue ( "edid2" ) ; 
+            CONFIGURATIONTOKEN[33].UpdateValue ( "edid2" ) ; 
             __context__.SourceCodeLine = 455;
-            CONFIGURATIONTOKEN[(int)(34)].UpdateValue ( "autoHdmiCecPwr" ) ; 
+            CONFIGURATIONTOKEN[34].UpdateValue ( "autoHdmiCecPwr" ) ; 
             __context__.SourceCodeLine = 456;
-            CONFIGURATIONTOKEN[(int)(35)].UpdateValue ( "cecPassthroughEn" ) ; 
+            CONFIGURATIONTOKEN[35].UpdateValue ( "cecPassthroughEn" ) ; 
             __context__.SourceCodeLine = 457;
-            CONFIGURATIONTOKEN[(int)(36)].UpdateValue ( "priorHostMeeting" ) ; 
+            CONFIGURATIONTOKEN[36].UpdateValue ( "priorHostMeeting" ) ; 
             __context__.SourceCodeLine = 458;
-            CONFIGURATIONTOKEN[(int)(37)].UpdateValue ( "accessTokenEn" ) ; 
+            CONFIGURATIONTOKEN[37].UpdateValue ( "accessTokenEn" ) ; 
             __context__.SourceCodeLine = 459;
-            CONFIGURATIONTOKEN[(int)(38)].UpdateValue ( "priorLaptopSrc" ) ; 
+            CONFIGURATIONTOKEN[38].UpdateValue ( "priorLaptopSrc" ) ; 
             __context__.SourceCodeLine = 460;
-            CONFIGURATIONTOKEN[(int)(39)].UpdateValue ( "laptopSrcSwMode" ) ; 
+            CONFIGURATIONTOKEN[39].UpdateValue ( "laptopSrcSwMode" ) ; 
             __context__.SourceCodeLine = 461;
-            CONFIGURATIONTOKEN[(int)(40)].UpdateValue ( "laptopSrc" ) ; 
+            CONFIGURATIONTOKEN[40].UpdateValue ( "laptopSrc" ) ; 
             __context__.SourceCodeLine = 462;
-            CONFIGURATIONTOKEN[(int)(41)].UpdateValue ( "scaler2" ) ; 
+            CONFIGURATIONTOKEN[41].UpdateValue ( "scaler2" ) ; 
             __context__.SourceCodeLine = 465;
             // These five keys are searched within each port section, so every port array has the
             // same five-slot layout.
-            VIDEOGENERALTOKEN[(int)(1)].UpdateValue ( "resolution" ) ; 
+            VIDEOGENERALTOKEN[1].UpdateValue ( "resolution" ) ; 
             __context__.SourceCodeLine = 466;
-            VIDEOGENERALTOKEN[(int)(2)].UpdateValue ( "colorspace" ) ; 
+            VIDEOGENERALTOKEN[2].UpdateValue ( "colorspace" ) ; 
             __context__.SourceCodeLine = 467;
-            VIDEOGENERALTOKEN[(int)(3)].UpdateValue ( "detected" ) ; 
+            VIDEOGENERALTOKEN[3].UpdateValue ( "detected" ) ; 
             __context__.SourceCodeLine = 468;
-            VIDEOGENERALTOKEN[(int)(4)].UpdateValue ( "colordepth" ) ; 
+            VIDEOGENERALTOKEN[4].UpdateValue ( "colordepth" ) ; 
             __context__.SourceCodeLine = 469;
-            VIDEOGENERALTOKEN[(int)(5)].UpdateValue ( "hdcp" ) ; 
+            VIDEOGENERALTOKEN[5].UpdateValue ( "hdcp" ) ; 
             __context__.SourceCodeLine = 474;
             // The loop runs from 1 to the number of rows in the token array, so the output array
             // needs at least that many rows.
@@ -202,7 +202,7 @@ namespace UserModule_MELBEVAN
                         // The text between the opening quote and the next quote is kept. For
                         // example, in "AB12" the closing quote is at 6, and Mid from 2 for 4 gives
                         // AB12. A trailing space or carriage return after it is dropped.
-                        TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  (int)( 2 ) ,  (int)( (Functions.Find( "\"" , TEMPSTRING , 2 ) - 2) ) )  ) ; 
+                        TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  2 ,  (int)( (Functions.Find( "\"" , TEMPSTRING , 2 ) - 2) ) )  ) ; 
                         }
                     
                     __context__.SourceCodeLine = 490;
@@ -257,7 +257,7 @@ namespace UserModule_MELBEVAN
                         __context__.SourceCodeLine = 511;
                         // The outer quotes are stripped by keeping the text between the first
                         // quote and the next one.
-                        TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  (int)( 2 ) ,  (int)( (Functions.Find( "\"" , TEMPSTRING , 2 ) - 2) ) )  ) ; 
+                        TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  2 ,  (int)( (Functions.Find( "\"" , TEMPSTRING , 2 ) - 2) ) )  ) ; 
                         }
                     
                     __context__.SourceCodeLine = 513;
@@ -326,7 +326,7 @@ namespace UserModule_MELBEVAN
                             // from the slice length. For example, in "4K" the closing quote is at
                             // 4, so Mid from 2 for 2 gives 4K. Anything after the closing quote is
                             // dropped.
-                            TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  (int)( 2 ) ,  (int)( (Functions.Find( "\"" , TEMPSTRING , 2 ) - 2) ) )  ) ; 
+                            TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  2 ,  (int)( (Functions.Find( "\"" , TEMPSTRING , 2 ) - 2) ) )  ) ; 
                             }
                         
                         __context__.SourceCodeLine = 544;
@@ -389,7 +389,7 @@ namespace UserModule_MELBEVAN
                             __context__.SourceCodeLine = 573;
                             // Text between the first quote and the next quote is kept, so
                             // characters after the closing quote never reach the output.
-                            TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  (int)( 2 ) ,  (int)( (Functions.Find( "\"" , TEMPSTRING , 2 ) - 2) ) )  ) ; 
+                            TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  2 ,  (int)( (Functions.Find( "\"" , TEMPSTRING , 2 ) - 2) ) )  ) ; 
                             }
                         
                         __context__.SourceCodeLine = 575;
@@ -448,7 +448,7 @@ namespace UserModule_MELBEVAN
                             {
                             __context__.SourceCodeLine = 604;
                             // The quotes are stripped using the position of the second quote.
-                            TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  (int)( 2 ) ,  (int)( (Functions.Find( "\"" , TEMPSTRING , 2 ) - 2) ) )  ) ; 
+                            TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  2 ,  (int)( (Functions.Find( "\"" , TEMPSTRING , 2 ) - 2) ) )  ) ; 
                             }
                         
                         __context__.SourceCodeLine = 606;
@@ -508,7 +508,7 @@ namespace UserModule_MELBEVAN
                             __context__.SourceCodeLine = 635;
                             // The value is cut at the second quote, so only the quoted text is
                             // stored.
-                            TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  (int)( 2 ) ,  (int)( (Functions.Find( "\"" , TEMPSTRING , 2 ) - 2) ) )  ) ; 
+                            TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  2 ,  (int)( (Functions.Find( "\"" , TEMPSTRING , 2 ) - 2) ) )  ) ; 
                             }
                         
                         __context__.SourceCodeLine = 637;
@@ -566,7 +566,7 @@ namespace UserModule_MELBEVAN
                             {
                             __context__.SourceCodeLine = 666;
                             // The value is cut at the second quote.
-                            TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  (int)( 2 ) ,  (int)( (Functions.Find( "\"" , TEMPSTRING , 2 ) - 2) ) )  ) ; 
+                            TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  2 ,  (int)( (Functions.Find( "\"" , TEMPSTRING , 2 ) - 2) ) )  ) ; 
                             }
                         
                         __context__.SourceCodeLine = 668;
@@ -625,7 +625,7 @@ namespace UserModule_MELBEVAN
                             {
                             __context__.SourceCodeLine = 696;
                             // The value is cut at the second quote.
-                            TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  (int)( 2 ) ,  (int)( (Functions.Find( "\"" , TEMPSTRING , 2 ) - 2) ) )  ) ; 
+                            TEMPSTRING  .UpdateValue ( Functions.Mid ( TEMPSTRING ,  2 ,  (int)( (Functions.Find( "\"" , TEMPSTRING , 2 ) - 2) ) )  ) ; 
                             }
                         
                         __context__.SourceCodeLine = 698;
@@ -646,7 +646,7 @@ namespace UserModule_MELBEVAN
             __context__.SourceCodeLine = 710;
             // The return value carries no parse result. Callers learn what was found only from the
             // arrays: an empty slot means the field was not located.
-            return (ushort)( 1) ; 
+            return 1 ; 
             
             }
             

@@ -19,7 +19,7 @@ namespace UserModule_MELBEVAN
                 // READYTOPOLL, so polling only resumes after command traffic stops.
                 CancelWait ( "POLLDELAY" ) ; 
                 __context__.SourceCodeLine = 265;
-                READYTOPOLL = (ushort) ( 0 ) ; 
+                READYTOPOLL = 0 ; 
                 __context__.SourceCodeLine = 267;
                 // IREADY is the busy flag. Any send through either branch clears it, and the
                 // method never sets it back to 1, so one command is in flight until something else
@@ -30,7 +30,7 @@ namespace UserModule_MELBEVAN
                     // (store index equals send index). Otherwise earlier queued commands go first,
                     // so order of arrival is kept.
                     __context__.SourceCodeLine = 269;
-                    IREADY = (ushort) ( 0 ) ; 
+                    IREADY = 0 ; 
                     __context__.SourceCodeLine = 270;
                     MCOMMAND  .UpdateValue ( CMD  ) ; 
                     __context__.SourceCodeLine = 273;
@@ -40,16 +40,16 @@ namespace UserModule_MELBEVAN
                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt (  ( Functions.TestForTrue ( Functions.Find( "STATUS" , CMD ) ) ) || ( Functions.TestForTrue ( Functions.Find( "status" , CMD ) ) )  )  ) ) ) 
                         {
                         __context__.SourceCodeLine = 275;
-                        ISTATUSREQUEST = (ushort) ( 1 ) ; 
+                        ISTATUSREQUEST = 1 ; 
                         }
                     
                     __context__.SourceCodeLine = 278;
                     // The timeout is started before the transport is chosen, so it runs even when
                     // no send goes out, such as an unmatched mode or a socket that is not
                     // connected.
-                    FTIMEOUT (  __context__ , (ushort)( 1000 )) ; 
+                    FTIMEOUT (  __context__ , 1000) ; 
                     __context__.SourceCodeLine = 279;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ((CrestronString)COMMMODE == "Serial") ) )  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (COMMMODE == "Serial") ) )  ) ) 
                         { 
                         __context__.SourceCodeLine = 282;
                         TX__DOLLAR__  .UpdateValue ( CMD  ) ; 
@@ -65,7 +65,7 @@ namespace UserModule_MELBEVAN
                     else 
                         {
                         __context__.SourceCodeLine = 285;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ((CrestronString)COMMMODE == "Telnet") ) )  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (COMMMODE == "Telnet") ) )  ) ) 
                             { 
                             __context__.SourceCodeLine = 287;
                             // SOCKET_CONNECTED (2) is the only SocketStatus value that allows a
@@ -88,7 +88,7 @@ namespace UserModule_MELBEVAN
                         else 
                             {
                             __context__.SourceCodeLine = 295;
-                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ((CrestronString)COMMMODE == "REST API") ) )  ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (COMMMODE == "REST API") ) )  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 299;
                                 STEMPSEND  .UpdateValue ( _URL + CMD  ) ; 
@@ -118,21 +118,21 @@ namespace UserModule_MELBEVAN
                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt (  ( Functions.TestForTrue ( Functions.BoolToInt ( (IREADY == 1) ) ) ) && ( Functions.TestForTrue ( Functions.BoolToInt ( !(INEXTSTORE == INEXTSEND) ) ) ) && ( Functions.TestForTrue ( Functions.BoolToInt ( (CMD == SQUEUE[ INEXTSEND ]) ) ) )  )  ) ) ) 
                         { 
                         __context__.SourceCodeLine = 309;
-                        IREADY = (ushort) ( 0 ) ; 
+                        IREADY = 0 ; 
                         __context__.SourceCodeLine = 310;
                         MCOMMAND  .UpdateValue ( SQUEUE [ INEXTSEND ]  ) ; 
                         __context__.SourceCodeLine = 313;
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt (  ( Functions.TestForTrue ( Functions.Find( "STATUS" , SQUEUE[ INEXTSEND ] ) ) ) || ( Functions.TestForTrue ( Functions.Find( "status" , SQUEUE[ INEXTSEND ] ) ) )  )  ) ) ) 
                             {
                             __context__.SourceCodeLine = 315;
-                            ISTATUSREQUEST = (ushort) ( 1 ) ; 
+                            ISTATUSREQUEST = 1 ; 
                             }
                         
                         __context__.SourceCodeLine = 318;
                         // A queued send arms a 500 timeout. A direct send arms 1000.
-                        FTIMEOUT (  __context__ , (ushort)( 500 )) ; 
+                        FTIMEOUT (  __context__ , 500) ; 
                         __context__.SourceCodeLine = 320;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ((CrestronString)COMMMODE == "Serial") ) )  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (COMMMODE == "Serial") ) )  ) ) 
                             {
                             __context__.SourceCodeLine = 323;
                             TX__DOLLAR__  .UpdateValue ( SQUEUE [ INEXTSEND ]  ) ; 
@@ -153,7 +153,7 @@ namespace UserModule_MELBEVAN
                             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (INEXTSEND > 20) ) )  ) ) 
                                 {
                                 __context__.SourceCodeLine = 328;
-                                INEXTSEND = (ushort) ( 1 ) ; 
+                                INEXTSEND = 1 ; 
                                 }
                             
                             } 
@@ -161,7 +161,7 @@ namespace UserModule_MELBEVAN
                         else 
                             {
                             __context__.SourceCodeLine = 330;
-                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ((CrestronString)COMMMODE == "Telnet") ) )  ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (COMMMODE == "Telnet") ) )  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 332;
                                 // When the socket is not connected, nothing is sent and the slot
@@ -186,7 +186,7 @@ namespace UserModule_MELBEVAN
                                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (INEXTSEND > 20) ) )  ) ) 
                                         {
                                         __context__.SourceCodeLine = 340;
-                                        INEXTSEND = (ushort) ( 1 ) ; 
+                                        INEXTSEND = 1 ; 
                                         }
                                     
                                     }
@@ -196,7 +196,7 @@ namespace UserModule_MELBEVAN
                             else 
                                 {
                                 __context__.SourceCodeLine = 343;
-                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ((CrestronString)COMMMODE == "REST API") ) )  ) ) 
+                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (COMMMODE == "REST API") ) )  ) ) 
                                     { 
                                     __context__.SourceCodeLine = 345;
                                     // The URL is built as on the direct web send above.
@@ -218,7 +218,7 @@ namespace UserModule_MELBEVAN
                                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (INEXTSEND > 20) ) )  ) ) 
                                         {
                                         __context__.SourceCodeLine = 350;
-                                        INEXTSEND = (ushort) ( 1 ) ; 
+                                        INEXTSEND = 1 ; 
                                         }
                                     
                                     __context__.SourceCodeLine = 354;
@@ -253,7 +253,7 @@ namespace UserModule_MELBEVAN
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (INEXTSTORE > 20) ) )  ) ) 
                             { 
                             __context__.SourceCodeLine = 368;
-                            INEXTSTORE = (ushort) ( 1 ) ; 
+                            INEXTSTORE = 1 ; 
                             }
                         
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (INEXTSTORE == INEXTSEND) ) )  ) ) 
@@ -279,20 +279,20 @@ namespace UserModule_MELBEVAN
             __context__.SourceCodeLine = 377;
             // Cleared here as well, so a poll that arrives while the module is disabled still
             // blocks further polls.
-            READYTOPOLL = (ushort) ( 0 ) ; 
+            READYTOPOLL = 0 ; 
             __context__.SourceCodeLine = 378;
-            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ((CrestronString)COMMMODE == "REST API") ) )  ) ) 
+            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (COMMMODE == "REST API") ) )  ) ) 
                 { 
                 __context__.SourceCodeLine = 380;
                 // Each call goes through SENDSTORECOMMAND. When ready with an empty queue,
                 // "status" is sent and IREADY drops to 0, so "link" is stored to the queue rather
                 // than sent.
-                SENDSTORECOMMAND (  __context__ , (Crestron.Logos.SplusObjects.CrestronString) ( "status" )) ; 
+                SENDSTORECOMMAND (  __context__ , "status") ; 
                 __context__.SourceCodeLine = 381;
                 if ( Functions.TestForTrue  ( ( DEVICEISXT)  ) ) 
                     { 
                     __context__.SourceCodeLine = 383;
-                    SENDSTORECOMMAND (  __context__ , (Crestron.Logos.SplusObjects.CrestronString) ( "link" )) ; 
+                    SENDSTORECOMMAND (  __context__ , "link") ; 
                     }
                 
                 }
@@ -300,7 +300,7 @@ namespace UserModule_MELBEVAN
             else 
                 { 
                 __context__.SourceCodeLine = 388;
-                SENDSTORECOMMAND (  __context__ , (Crestron.Logos.SplusObjects.CrestronString) ( "STATUS\r\n" )) ; 
+                SENDSTORECOMMAND (  __context__ , "STATUS\r\n") ; 
                 }
             
             

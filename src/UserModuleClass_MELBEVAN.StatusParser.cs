@@ -50,7 +50,7 @@ namespace UserModule_MELBEVAN
                     __context__.SourceCodeLine = 1091;
                     // Marks the link ready even after an error, so the queue moves on instead of
                     // stalling on the rejected command.
-                    IREADY = (ushort) (1) ; 
+                    IREADY = 1 ; 
                     } 
                 
                 else 
@@ -65,7 +65,7 @@ namespace UserModule_MELBEVAN
                         __context__.SourceCodeLine = 1096;
                         // Any ACK proves the unit is answering, so the connected flag is set here
                         // as well as by the status path.
-                        DEVICECONNECTED_FB  .Value = (ushort) (1) ; 
+                        DEVICECONNECTED_FB  .Value = 1 ; 
                         __context__.SourceCodeLine = 1097;
                         // During a status request the value lines arrive before the closing ACK.
                         // This is where the collected values are turned into derived feedback,
@@ -94,7 +94,7 @@ namespace UserModule_MELBEVAN
                             if (Functions.TestForTrue(ICTRLSCHANGED))
                                 { 
                                 __context__.SourceCodeLine = 1108;
-                                ICTRLSCHANGED = (ushort) (0) ; 
+                                ICTRLSCHANGED = 0 ; 
                                 __context__.SourceCodeLine = 1109;
                                 // When the display source is the same input as the USB host, the
                                 // host is named from the display source number: 0 RoomPC, 1 Laptop
@@ -247,7 +247,7 @@ namespace UserModule_MELBEVAN
                             __context__.SourceCodeLine = 1181;
                             // Ends the status request, so a later plain ACK goes down the
                             // set-command branch instead.
-                            ISTATUSREQUEST = (ushort) (0) ; 
+                            ISTATUSREQUEST = 0 ; 
                             } 
                         
                         else 
@@ -279,7 +279,7 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.Find( "SCALER 0 " , MCOMMAND )))
                                     { 
                                     __context__.SourceCodeLine = 1191;
-                                    DISPLAYSCALER_FB  .Value = (ushort) ( Functions.Atoi( Functions.Mid( MCOMMAND , (int)( 10 ) , (int)( 1 ) ) ) ) ; 
+                                    DISPLAYSCALER_FB  .Value = (ushort) ( Functions.Atoi( Functions.Mid( MCOMMAND , 10 , 1 ) ) ) ; 
                                     } 
                                 
                                 else 
@@ -290,7 +290,7 @@ namespace UserModule_MELBEVAN
                                     if (Functions.TestForTrue(Functions.Find( "SCALER 1 " , MCOMMAND )))
                                         { 
                                         __context__.SourceCodeLine = 1195;
-                                        SHARESCALER_FB  .Value = (ushort) ( Functions.Atoi( Functions.Mid( MCOMMAND , (int)( 10 ) , (int)( 1 ) ) ) ) ; 
+                                        SHARESCALER_FB  .Value = (ushort) ( Functions.Atoi( Functions.Mid( MCOMMAND , 10 , 1 ) ) ) ; 
                                         } 
                                     
                                     else 
@@ -301,7 +301,7 @@ namespace UserModule_MELBEVAN
                                         if (Functions.TestForTrue(Functions.Find( "SCALER 2 " , MCOMMAND )))
                                             { 
                                             __context__.SourceCodeLine = 1199;
-                                            LAPTOPSCALER_FB  .Value = (ushort) ( Functions.Atoi( Functions.Mid( MCOMMAND , (int)( 10 ) , (int)( 1 ) ) ) ) ; 
+                                            LAPTOPSCALER_FB  .Value = (ushort) ( Functions.Atoi( Functions.Mid( MCOMMAND , 10 , 1 ) ) ) ; 
                                             } 
                                         
                                         else 
@@ -358,7 +358,7 @@ namespace UserModule_MELBEVAN
                         __context__.SourceCodeLine = 1223;
                         // Every ACK path, including set commands with no matching branch, frees
                         // the link for the next queued command.
-                        IREADY = (ushort) (1) ; 
+                        IREADY = 1 ; 
                         } 
                     
                     else 
@@ -468,7 +468,7 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(lVALUE == OPERATIONMODE_FB  .Value) )))
                                     {
                                     __context__.SourceCodeLine = 1274;
-                                    OPERATIONMODE_FB  .Value = (ushort) ( lVALUE ) ; 
+                                    OPERATIONMODE_FB  .Value = lVALUE ; 
                                     }
                                 
                                 }
@@ -487,7 +487,7 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( IUSBHOST == 4 )))
                                     {
                                     __context__.SourceCodeLine = 1280;
-                                    IUSBHOST = (ushort) (0) ;
+                                    IUSBHOST = 0 ;
                                     }
                                 
                                 __context__.SourceCodeLine = 1281;
@@ -496,9 +496,9 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(USB_HOST_FB  .Value == IUSBHOST) )))
                                     { 
                                     __context__.SourceCodeLine = 1283;
-                                    USB_HOST_FB  .Value = (ushort) ( IUSBHOST ) ; 
+                                    USB_HOST_FB  .Value = IUSBHOST ; 
                                     __context__.SourceCodeLine = 1284;
-                                    ICTRLSCHANGED = (ushort) (1) ; 
+                                    ICTRLSCHANGED = 1 ; 
                                     } 
                                 
                                 }
@@ -516,9 +516,9 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(DISPLAYSOURCE_FB  .Value == IDISPLAYSRC) )))
                                     { 
                                     __context__.SourceCodeLine = 1292;
-                                    DISPLAYSOURCE_FB  .Value = (ushort) ( IDISPLAYSRC ) ; 
+                                    DISPLAYSOURCE_FB  .Value = IDISPLAYSRC ; 
                                     __context__.SourceCodeLine = 1293;
-                                    ICTRLSCHANGED = (ushort) (1) ; 
+                                    ICTRLSCHANGED = 1 ; 
                                     } 
                                 
                                 }
@@ -535,7 +535,7 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(lVALUE == SHARESOURCE_FB  .Value) )))
                                     {
                                     __context__.SourceCodeLine = 1300;
-                                    SHARESOURCE_FB  .Value = (ushort) ( lVALUE ) ; 
+                                    SHARESOURCE_FB  .Value = lVALUE ; 
                                     }
                                 
                                 }
@@ -552,7 +552,7 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(lVALUE == LAPTOPSOURCE_FB  .Value) )))
                                     {
                                     __context__.SourceCodeLine = 1307;
-                                    LAPTOPSOURCE_FB  .Value = (ushort) ( lVALUE ) ; 
+                                    LAPTOPSOURCE_FB  .Value = lVALUE ; 
                                     }
                                 
                                 }
@@ -568,7 +568,7 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(lVALUE == USBSWITCHMODE_FB  .Value) )))
                                     {
                                     __context__.SourceCodeLine = 1314;
-                                    USBSWITCHMODE_FB  .Value = (ushort) ( lVALUE ) ; 
+                                    USBSWITCHMODE_FB  .Value = lVALUE ; 
                                     }
                                 
                                 }
@@ -582,7 +582,7 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(lVALUE == SHARESWITCHMODE_FB  .Value) )))
                                     {
                                     __context__.SourceCodeLine = 1320;
-                                    SHARESWITCHMODE_FB  .Value = (ushort) ( lVALUE ) ; 
+                                    SHARESWITCHMODE_FB  .Value = lVALUE ; 
                                     }
                                 
                                 }
@@ -596,7 +596,7 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(lVALUE == DISPLAYSWITCHMODE_FB  .Value) )))
                                     {
                                     __context__.SourceCodeLine = 1326;
-                                    DISPLAYSWITCHMODE_FB  .Value = (ushort) ( lVALUE ) ; 
+                                    DISPLAYSWITCHMODE_FB  .Value = lVALUE ; 
                                     }
                                 
                                 }
@@ -610,7 +610,7 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(lVALUE == LAPTOPSWITCHMODE_FB  .Value) )))
                                     {
                                     __context__.SourceCodeLine = 1332;
-                                    LAPTOPSWITCHMODE_FB  .Value = (ushort) ( lVALUE ) ; 
+                                    LAPTOPSWITCHMODE_FB  .Value = lVALUE ; 
                                     }
                                 
                                 }
@@ -627,7 +627,7 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(lVALUE == DISPLAYPRIORITY_FB  .Value) )))
                                     {
                                     __context__.SourceCodeLine = 1339;
-                                    DISPLAYPRIORITY_FB  .Value = (ushort) ( lVALUE ) ; 
+                                    DISPLAYPRIORITY_FB  .Value = lVALUE ; 
                                     }
                                 
                                 }
@@ -641,7 +641,7 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(lVALUE == LAPTOPPRIORITY_FB  .Value) )))
                                     {
                                     __context__.SourceCodeLine = 1345;
-                                    LAPTOPPRIORITY_FB  .Value = (ushort) ( lVALUE ) ; 
+                                    LAPTOPPRIORITY_FB  .Value = lVALUE ; 
                                     }
                                 
                                 }
@@ -655,7 +655,7 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(lVALUE == SHAREPRIORITY_FB  .Value) )))
                                     {
                                     __context__.SourceCodeLine = 1352;
-                                    SHAREPRIORITY_FB  .Value = (ushort) ( lVALUE ) ; 
+                                    SHAREPRIORITY_FB  .Value = lVALUE ; 
                                     }
                                 
                                 }
@@ -669,7 +669,7 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(lVALUE == USBPRIORITY_FB  .Value) )))
                                     {
                                     __context__.SourceCodeLine = 1358;
-                                    USBPRIORITY_FB  .Value = (ushort) ( lVALUE ) ; 
+                                    USBPRIORITY_FB  .Value = lVALUE ; 
                                     }
                                 
                                 }
@@ -741,7 +741,7 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(USBDEVICEPOWER_ROOMPC_FB  .Value == lVALUE) )))
                                     {
                                     __context__.SourceCodeLine = 1389;
-                                    USBDEVICEPOWER_ROOMPC_FB  .Value = (ushort) ( lVALUE ) ; 
+                                    USBDEVICEPOWER_ROOMPC_FB  .Value = lVALUE ; 
                                     }
                                 
                                 }
@@ -755,7 +755,7 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(USBDEVICEPOWER_LUSBC_FB  .Value == lVALUE) )))
                                     {
                                     __context__.SourceCodeLine = 1395;
-                                    USBDEVICEPOWER_LUSBC_FB  .Value = (ushort) ( lVALUE ) ; 
+                                    USBDEVICEPOWER_LUSBC_FB  .Value = lVALUE ; 
                                     }
                                 
                                 }
@@ -769,7 +769,7 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(USBDEVICEPOWER_LHDMI_FB  .Value == lVALUE) )))
                                     {
                                     __context__.SourceCodeLine = 1401;
-                                    USBDEVICEPOWER_LHDMI_FB  .Value = (ushort) ( lVALUE ) ; 
+                                    USBDEVICEPOWER_LHDMI_FB  .Value = lVALUE ; 
                                     }
                                 
                                 }
@@ -783,7 +783,7 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(USBDEVICEPOWER_NOHOST_FB  .Value == lVALUE) )))
                                     {
                                     __context__.SourceCodeLine = 1407;
-                                    USBDEVICEPOWER_NOHOST_FB  .Value = (ushort) ( lVALUE ) ; 
+                                    USBDEVICEPOWER_NOHOST_FB  .Value = lVALUE ; 
                                     }
                                 
                                 }
@@ -799,7 +799,7 @@ namespace UserModule_MELBEVAN
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(HOSTMEETINGPRIORITY_FB  .Value == lVALUE) )))
                                     {
                                     __context__.SourceCodeLine = 1413;
-                                    HOSTMEETINGPRIORITY_FB  .Value = (ushort) ( lVALUE ) ; 
+                                    HOSTMEETINGPRIORITY_FB  .Value = lVALUE ; 
                                     }
                                 
                                 }
@@ -810,14 +810,14 @@ namespace UserModule_MELBEVAN
                             if (Functions.TestForTrue(Functions.Find( "HDBTLINK" , S )))
                                 { 
                                 __context__.SourceCodeLine = 1417;
-                                DEVICEISXT = (ushort) (1) ; 
+                                DEVICEISXT = 1 ; 
                                 __context__.SourceCodeLine = 1418;
                                 lVALUE = (ushort) ( Functions.Atoi( Functions.Mid( S , (int)( START ) , (int)( END ) ) ) ) ; 
                                 __context__.SourceCodeLine = 1419;
                                 if (Functions.TestForTrue(Functions.BoolToInt( !(LINK_FB  .Value == lVALUE) )))
                                     {
                                     __context__.SourceCodeLine = 1420;
-                                    LINK_FB  .Value = (ushort) ( lVALUE ) ; 
+                                    LINK_FB  .Value = lVALUE ; 
                                     }
                                 
                                 }

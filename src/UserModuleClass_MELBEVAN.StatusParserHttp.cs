@@ -54,7 +54,7 @@ namespace UserModule_MELBEVAN
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( CODE == 200 ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 740;
-                    DEVICECONNECTED_FB  .Value = (ushort) ( 1 ) ; 
+                    DEVICECONNECTED_FB  .Value = 1 ; 
                     __context__.SourceCodeLine = 743;
                     // This check and the "failed" check are separate. The else below belongs only
                     // to "failed", so a reply that holds "success" but not "failed" still goes on
@@ -69,7 +69,7 @@ namespace UserModule_MELBEVAN
                             }
                         
                         __context__.SourceCodeLine = 746;
-                        IREADY = (ushort) ( 1 ) ; 
+                        IREADY = 1 ; 
                         } 
                     
                     __context__.SourceCodeLine = 748;
@@ -85,7 +85,7 @@ namespace UserModule_MELBEVAN
                             }
                         
                         __context__.SourceCodeLine = 751;
-                        IREADY = (ushort) ( 1 ) ; 
+                        IREADY = 1 ; 
                         } 
                     
                     else 
@@ -120,34 +120,34 @@ namespace UserModule_MELBEVAN
                             // The model is read from general field 6, checking "XT" first, then
                             // "TR", then "TD". If none of these match, both model flags keep their
                             // previous values.
-                            if ( Functions.TestForTrue  ( ( Functions.Find( "XT" , GENERALINFO[6] , (int)( 1 ) ))  ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.Find( "XT" , GENERALINFO[6] , 1 ))  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 768;
-                                DEVICEISXT = (ushort) ( 1 ) ; 
+                                DEVICEISXT = 1 ; 
                                 __context__.SourceCodeLine = 769;
-                                DEVICEISDOCK = (ushort) ( 0 ) ; 
+                                DEVICEISDOCK = 0 ; 
                                 } 
                             
                             else 
                                 { 
                                 __context__.SourceCodeLine = 771;
-                                if ( Functions.TestForTrue  ( ( Functions.Find( "TR" , GENERALINFO[6] , (int)( 1 ) ))  ) ) 
+                                if ( Functions.TestForTrue  ( ( Functions.Find( "TR" , GENERALINFO[6] , 1 ))  ) ) 
                                     { 
                                     __context__.SourceCodeLine = 773;
-                                    DEVICEISXT = (ushort) ( 0 ) ; 
+                                    DEVICEISXT = 0 ; 
                                     __context__.SourceCodeLine = 774;
-                                    DEVICEISDOCK = (ushort) ( 0 ) ; 
+                                    DEVICEISDOCK = 0 ; 
                                     } 
                                 
                                 else 
                                     { 
                                     __context__.SourceCodeLine = 776;
-                                    if ( Functions.TestForTrue  ( ( Functions.Find( "TD" , GENERALINFO[6] , (int)( 1 ) ))  ) ) 
+                                    if ( Functions.TestForTrue  ( ( Functions.Find( "TD" , GENERALINFO[6] , 1 ))  ) ) 
                                         { 
                                         __context__.SourceCodeLine = 778;
-                                        DEVICEISXT = (ushort) ( 0 ) ; 
+                                        DEVICEISXT = 0 ; 
                                         __context__.SourceCodeLine = 779;
-                                        DEVICEISDOCK = (ushort) ( 1 ) ; 
+                                        DEVICEISDOCK = 1 ; 
                                         } 
                                     
                                     }
@@ -214,19 +214,19 @@ namespace UserModule_MELBEVAN
                                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( IUSBHOST == 4 ))  ) ) 
                                     {
                                     __context__.SourceCodeLine = 807;
-                                    IUSBHOST = (ushort) ( 0 ) ; 
+                                    IUSBHOST = 0 ; 
                                     }
                                 
                                 __context__.SourceCodeLine = 808;
                                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( USB_HOST_FB  .Value != IUSBHOST ))  ) ) 
                                     { 
                                     __context__.SourceCodeLine = 810;
-                                    USB_HOST_FB  .Value = (ushort) ( IUSBHOST ) ; 
+                                    USB_HOST_FB  .Value = IUSBHOST ; 
                                     __context__.SourceCodeLine = 811;
                                     // This marks that the host-meeting text below needs to be
                                     // worked out again. It is set only when the USB host or the
                                     // display source changes.
-                                    ICTRLSCHANGED = (ushort) ( 1 ) ; 
+                                    ICTRLSCHANGED = 1 ; 
                                     } 
                                 
                                 } 
@@ -240,9 +240,9 @@ namespace UserModule_MELBEVAN
                                 // the output when it picks the label.
                                 IDISPLAYSRC = (ushort) ( Functions.Atoi( CONFIGURATIONINFO[3] ) ) ; 
                                 __context__.SourceCodeLine = 817;
-                                DISPLAYSOURCE_FB  .Value = (ushort) ( IDISPLAYSRC ) ; 
+                                DISPLAYSOURCE_FB  .Value = IDISPLAYSRC ; 
                                 __context__.SourceCodeLine = 818;
-                                ICTRLSCHANGED = (ushort) ( 1 ) ; 
+                                ICTRLSCHANGED = 1 ; 
                                 } 
                             
                             __context__.SourceCodeLine = 820;
@@ -446,7 +446,7 @@ namespace UserModule_MELBEVAN
                                 __context__.SourceCodeLine = 931;
                                 ICECPASSTHROUGH = (ushort) ( Functions.Atoi( CONFIGURATIONINFO[35] ) ) ; 
                                 __context__.SourceCodeLine = 932;
-                                CECPASSTHROUGH_FB  .Value = (ushort) ( ICECPASSTHROUGH ) ; 
+                                CECPASSTHROUGH_FB  .Value = ICECPASSTHROUGH ; 
                                 } 
                             
                             __context__.SourceCodeLine = 934;
@@ -455,7 +455,7 @@ namespace UserModule_MELBEVAN
                                 __context__.SourceCodeLine = 936;
                                 IAUTOHDMICECPOWER = (ushort) ( Functions.Atoi( CONFIGURATIONINFO[34] ) ) ; 
                                 __context__.SourceCodeLine = 937;
-                                AUTOHDMICECPOWER_FB  .Value = (ushort) ( IAUTOHDMICECPOWER ) ; 
+                                AUTOHDMICECPOWER_FB  .Value = IAUTOHDMICECPOWER ; 
                                 } 
                             
                             __context__.SourceCodeLine = 939;
@@ -500,7 +500,7 @@ namespace UserModule_MELBEVAN
                             if ( Functions.TestForTrue  ( ( ICTRLSCHANGED )  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 964;
-                                ICTRLSCHANGED = (ushort) ( 0 ) ; 
+                                ICTRLSCHANGED = 0 ; 
                                 __context__.SourceCodeLine = 965;
                                 // The label names a single source only when the display and the
                                 // USB host point to the same input. Any mismatch is shown as
@@ -550,9 +550,9 @@ namespace UserModule_MELBEVAN
                             __context__.SourceCodeLine = 993;
                             // The flag is cleared here so that later 200 replies to ordinary
                             // commands are not parsed as full status.
-                            ISTATUSREQUEST = (ushort) ( 0 ) ; 
+                            ISTATUSREQUEST = 0 ; 
                             __context__.SourceCodeLine = 994;
-                            IREADY = (ushort) ( 1 ) ; 
+                            IREADY = 1 ; 
                             __context__.SourceCodeLine = 995;
                             if ( Functions.TestForTrue  ( ( DEBUG  .Value)  ) ) 
                                 {
@@ -601,7 +601,7 @@ namespace UserModule_MELBEVAN
                                         if ( Functions.TestForTrue  ( ( Functions.Find( "\"" , LINKVALUE ))  ) ) 
                                             {
                                             __context__.SourceCodeLine = 1016;
-                                            LINKVALUE  .UpdateValue ( Functions.Mid( LINKVALUE ,(int)( 2 ) , (int)( (Functions.Length( LINKVALUE ) - 2) ) )  ) ; 
+                                            LINKVALUE  .UpdateValue ( Functions.Mid( LINKVALUE ,2 , (int)( (Functions.Length( LINKVALUE ) - 2) ) )  ) ; 
                                             }
                                         
                                         __context__.SourceCodeLine = 1018;
@@ -660,7 +660,7 @@ namespace UserModule_MELBEVAN
                                 // Ready is set only inside the link branch. Any other 200 reply
                                 // that is neither a status reply, nor a failure, nor a link reply
                                 // leaves IREADY as it was, so the queue step below may not run.
-                                IREADY = (ushort) ( 1 ) ; 
+                                IREADY = 1 ; 
                                 } 
                             
                             }
@@ -684,7 +684,7 @@ namespace UserModule_MELBEVAN
                             }
                         
                         __context__.SourceCodeLine = 1047;
-                        IREADY = (ushort) ( 1 ) ; 
+                        IREADY = 1 ; 
                         } 
                     
                     else 
@@ -703,13 +703,13 @@ namespace UserModule_MELBEVAN
                             // Setting the store index equal to the send index empties the queue.
                             // The check below then sees nothing pending and falls back to polling
                             // instead of sending more commands to a device that rejects them.
-                            INEXTSTORE = (ushort) ( INEXTSEND ) ; 
+                            INEXTSTORE = INEXTSEND ; 
                             __context__.SourceCodeLine = 1054;
-                            IREADY = (ushort) ( 1 ) ; 
+                            IREADY = 1 ; 
                             __context__.SourceCodeLine = 1055;
                             // After a 401 the device is marked disconnected. It is marked
                             // connected again only by a later 200 reply.
-                            DEVICECONNECTED_FB  .Value = (ushort) ( 0 ) ; 
+                            DEVICECONNECTED_FB  .Value = 0 ; 
                             } 
                         
                         else 
@@ -724,9 +724,9 @@ namespace UserModule_MELBEVAN
                             __context__.SourceCodeLine = 1061;
                             // Any other code also empties the pending queue, in the same way as
                             // 401, but leaves the connection flag unchanged.
-                            INEXTSTORE = (ushort) ( INEXTSEND ) ; 
+                            INEXTSTORE = INEXTSEND ; 
                             __context__.SourceCodeLine = 1062;
-                            IREADY = (ushort) ( 1 ) ; 
+                            IREADY = 1 ; 
                             } 
                         
                         }

@@ -31,7 +31,7 @@ namespace UserModule_MELBEVAN
                     __context__.SourceCodeLine = 1702;
                     // Only the exact text "REST API" selects the REST form. Any other COMMMODE
                     // value, including an empty one, falls through to the Telnet form.
-                    if (Functions.TestForTrue(Functions.BoolToInt( (CrestronString)COMMMODE  == "REST API" ))) 
+                    if (Functions.TestForTrue(Functions.BoolToInt( COMMMODE  == "REST API" ))) 
                         {
                         __context__.SourceCodeLine = 1704;
                         // The REST form is a bare path with a query string and no line ending. The
@@ -89,7 +89,7 @@ namespace UserModule_MELBEVAN
                 if (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (OPERATIONMODE_FB  .Value == 2) )) && Functions.TestForTrue(Functions.BoolToInt( Functions.Not( Functions.BoolToInt( DISPLAYPRIORITY  .UshortValue == DISPLAYPRIORITY_FB  .Value ) ) )) ) ))) 
                     { 
                     __context__.SourceCodeLine = 1719;
-                    if (Functions.TestForTrue(Functions.BoolToInt( (CrestronString)COMMMODE  == "REST API" ))) 
+                    if (Functions.TestForTrue(Functions.BoolToInt( COMMMODE  == "REST API" ))) 
                         {
                         __context__.SourceCodeLine = 1721;
                         // The short cast applies here too: priorities above 32767 format as
@@ -146,7 +146,7 @@ namespace UserModule_MELBEVAN
                     if (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (OPERATIONMODE_FB  .Value == 2) )) && Functions.TestForTrue(Functions.BoolToInt( Functions.Not( Functions.BoolToInt( SHARESWITCHMODE  .UshortValue == SHARESWITCHMODE_FB  .Value ) ) )) ) ))) 
                         { 
                         __context__.SourceCodeLine = 1738;
-                        if (Functions.TestForTrue(Functions.BoolToInt( (CrestronString)COMMMODE  == "REST API" ))) 
+                        if (Functions.TestForTrue(Functions.BoolToInt( COMMMODE  == "REST API" ))) 
                             {
                             __context__.SourceCodeLine = 1740;
                             MakeString ( STEMPCOMMAND , "shareSwMode?shareSwMode={0:d}", (short)SHARESWITCHMODE.UshortValue) ; 
@@ -213,7 +213,7 @@ namespace UserModule_MELBEVAN
                     if (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (OPERATIONMODE_FB  .Value == 2) )) && Functions.TestForTrue(Functions.BoolToInt( Functions.Not( Functions.BoolToInt( SHAREPRIORITY  .UshortValue == SHAREPRIORITY_FB  .Value ) ) )) ) ))) 
                         { 
                         __context__.SourceCodeLine = 1760;
-                        if (Functions.TestForTrue(Functions.BoolToInt( (CrestronString)COMMMODE  == "REST API" ))) 
+                        if (Functions.TestForTrue(Functions.BoolToInt( COMMMODE  == "REST API" ))) 
                             {
                             __context__.SourceCodeLine = 1762;
                             MakeString ( STEMPCOMMAND , "priorShareSrc?priorShareSrc={0:d}", (short)SHAREPRIORITY.UshortValue) ; 
@@ -280,7 +280,7 @@ namespace UserModule_MELBEVAN
                     if (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (OPERATIONMODE_FB  .Value == 2) )) && Functions.TestForTrue(Functions.BoolToInt( Functions.Not( Functions.BoolToInt( LAPTOPSWITCHMODE  .UshortValue == LAPTOPSWITCHMODE_FB  .Value ) ) )) ) ))) 
                         { 
                         __context__.SourceCodeLine = 1782;
-                        if (Functions.TestForTrue(Functions.BoolToInt( (CrestronString)COMMMODE  == "REST API" ))) 
+                        if (Functions.TestForTrue(Functions.BoolToInt( COMMMODE  == "REST API" ))) 
                             {
                             __context__.SourceCodeLine = 1784;
                             MakeString ( STEMPCOMMAND , "laptopSwMode?laptopSwMode={0:d}", (short)LAPTOPSWITCHMODE.UshortValue) ; 
@@ -350,7 +350,7 @@ namespace UserModule_MELBEVAN
                     if (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (OPERATIONMODE_FB  .Value == 2) )) && Functions.TestForTrue(Functions.BoolToInt( (LAPTOPPRIORITY  .UshortValue > 0) )) ) )) && Functions.TestForTrue(Functions.BoolToInt( Functions.Not( Functions.BoolToInt( LAPTOPPRIORITY  .UshortValue == LAPTOPPRIORITY_FB  .Value ) ) )) ) ))) 
                         { 
                         __context__.SourceCodeLine = 1804;
-                        if (Functions.TestForTrue(Functions.BoolToInt( (CrestronString)COMMMODE  == "REST API" ))) 
+                        if (Functions.TestForTrue(Functions.BoolToInt( COMMMODE  == "REST API" ))) 
                             {
                             __context__.SourceCodeLine = 1806;
                             MakeString ( STEMPCOMMAND , "priorLaptopSrc?priorLaptopSrc={0:d}", (short)LAPTOPPRIORITY.UshortValue) ; 
@@ -438,7 +438,7 @@ namespace UserModule_MELBEVAN
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(q);
                 __context__.SourceCodeLine = 1830;
-                if (Functions.TestForTrue(Functions.BoolToInt( (CrestronString)COMMMODE  == "REST API" ))) 
+                if (Functions.TestForTrue(Functions.BoolToInt( COMMMODE  == "REST API" ))) 
                     {
                     __context__.SourceCodeLine = 1832;
                     SENDSTORECOMMAND (  __context__ , "reboot" ) ; 
@@ -470,7 +470,7 @@ namespace UserModule_MELBEVAN
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(q);
                 __context__.SourceCodeLine = 1842;
-                if (Functions.TestForTrue(Functions.BoolToInt( (CrestronString)COMMMODE  == "REST API" ))) 
+                if (Functions.TestForTrue(Functions.BoolToInt( COMMMODE  == "REST API" ))) 
                     {
                     __context__.SourceCodeLine = 1845;
                     SENDSTORECOMMAND (  __context__ , "rstr" ) ; 
@@ -499,7 +499,7 @@ namespace UserModule_MELBEVAN
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(q);
                 __context__.SourceCodeLine = 1855;
-                if (Functions.TestForTrue(Functions.BoolToInt( (CrestronString)COMMMODE  == "REST API" ))) 
+                if (Functions.TestForTrue(Functions.BoolToInt( COMMMODE  == "REST API" ))) 
                     {
                     __context__.SourceCodeLine = 1857;
                     SENDSTORECOMMAND (  __context__ , "version" ) ; 
@@ -528,7 +528,7 @@ namespace UserModule_MELBEVAN
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(q);
                 __context__.SourceCodeLine = 1866;
-                if (Functions.TestForTrue(Functions.BoolToInt( (CrestronString)COMMMODE  == "REST API" ))) 
+                if (Functions.TestForTrue(Functions.BoolToInt( COMMMODE  == "REST API" ))) 
                     {
                     __context__.SourceCodeLine = 1868;
                     SENDSTORECOMMAND (  __context__ , "status" ) ; 
@@ -560,7 +560,7 @@ namespace UserModule_MELBEVAN
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(q);
                 __context__.SourceCodeLine = 1877;
-                if (Functions.TestForTrue(Functions.BoolToInt( (CrestronString)COMMMODE  == "REST API" ))) 
+                if (Functions.TestForTrue(Functions.BoolToInt( COMMMODE  == "REST API" ))) 
                     {
                     __context__.SourceCodeLine = 1879;
                     SENDSTORECOMMAND (  __context__ , "hostButton" ) ; 
@@ -599,7 +599,7 @@ namespace UserModule_MELBEVAN
                 if (Functions.TestForTrue(Functions.Not( DEVICEISXT )))
                     {
                     __context__.SourceCodeLine = 1891;
-                    if (Functions.TestForTrue(Functions.BoolToInt( (CrestronString)COMMMODE  == "REST API" ))) 
+                    if (Functions.TestForTrue(Functions.BoolToInt( COMMMODE  == "REST API" ))) 
                         {
                         __context__.SourceCodeLine = 1893;
                         // Functions.Not turns any nonzero feedback into 0 and zero into 1, so the
@@ -651,7 +651,7 @@ namespace UserModule_MELBEVAN
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(q);
                 __context__.SourceCodeLine = 1909;
-                DEVICECONNECTED_FB . Value = (ushort) (0) ; 
+                DEVICECONNECTED_FB . Value = 0 ; 
                 __context__.SourceCodeLine = 1911;
                 // Only the value 1 counts as enabled. Any other value takes the disable path.
                 if (Functions.TestForTrue(Functions.BoolToInt( MODULE_ENABLE  .Value == 1 )))
@@ -660,12 +660,12 @@ namespace UserModule_MELBEVAN
                     // This check uses the exact text "Telnet", whereas the command handlers test
                     // for "REST API". A COMMMODE that matches neither is treated as REST here but
                     // formats its commands in the Telnet form.
-                    if (Functions.TestForTrue(Functions.BoolToInt( (CrestronString)COMMMODE  == "Telnet" )))
+                    if (Functions.TestForTrue(Functions.BoolToInt( COMMMODE  == "Telnet" )))
                         {
                         __context__.SourceCodeLine = 1915;
                         // Telnet opens a TCP client to IP on port 23. Unlike the REST branch, it
                         // does not set the ready and poll flags here.
-                        Functions.SocketConnectClient ( TCPCLIENT , IP , (ushort)( 23 ), (ushort)( 0 ) ) ; 
+                        Functions.SocketConnectClient ( TCPCLIENT , IP , 23, 0 ) ; 
                         }
                     
                     else 
@@ -673,19 +673,19 @@ namespace UserModule_MELBEVAN
                         __context__.SourceCodeLine = 1919;
                         // REST has no socket to wait for, so all the send and poll state is armed
                         // at once. ICTRLSCHANGED is set only on this path.
-                        ICTRLSCHANGED = (ushort) (1) ; 
+                        ICTRLSCHANGED = 1 ; 
                         __context__.SourceCodeLine = 1920;
-                        IREADY = (ushort) (1) ; 
+                        IREADY = 1 ; 
                         __context__.SourceCodeLine = 1921;
                         // INEXTSEND and INEXTSTORE are set to 1 on both enable and disable, so a
                         // later enable starts without a pending send or store.
-                        INEXTSEND = (ushort) (1) ; 
+                        INEXTSEND = 1 ; 
                         __context__.SourceCodeLine = 1922;
-                        INEXTSTORE = (ushort) (1) ; 
+                        INEXTSTORE = 1 ; 
                         __context__.SourceCodeLine = 1923;
-                        READYTOPOLL = (ushort) (1) ; 
+                        READYTOPOLL = 1 ; 
                         __context__.SourceCodeLine = 1924;
-                        MODULE_ENABLE_DLY = (ushort) (1) ; 
+                        MODULE_ENABLE_DLY = 1 ; 
                         }
                     
                     }
@@ -699,17 +699,17 @@ namespace UserModule_MELBEVAN
                     __context__.SourceCodeLine = 1930;
                     // IREADY and READYTOPOLL are cleared so that POLL pushes do nothing until the
                     // module is enabled again.
-                    IREADY = (ushort) (0) ; 
+                    IREADY = 0 ; 
                     __context__.SourceCodeLine = 1931;
-                    INEXTSEND = (ushort) (1) ; 
+                    INEXTSEND = 1 ; 
                     __context__.SourceCodeLine = 1932;
-                    INEXTSTORE = (ushort) (1) ; 
+                    INEXTSTORE = 1 ; 
                     __context__.SourceCodeLine = 1933;
-                    READYTOPOLL = (ushort) (0) ; 
+                    READYTOPOLL = 0 ; 
                     __context__.SourceCodeLine = 1934;
                     // MODULE_ENABLE_DLY follows the enable state: 1 on a REST enable, 0 on
                     // disable. The Telnet enable path leaves it unchanged.
-                    MODULE_ENABLE_DLY = (ushort) (0) ; 
+                    MODULE_ENABLE_DLY = 0 ; 
                     }
                 
                 
@@ -733,7 +733,7 @@ namespace UserModule_MELBEVAN
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(q);
                 __context__.SourceCodeLine = 1940;
-                if (Functions.TestForTrue(Functions.BoolToInt( (CrestronString)COMMMODE  == "REST API" ))) 
+                if (Functions.TestForTrue(Functions.BoolToInt( COMMMODE  == "REST API" ))) 
                     {
                     __context__.SourceCodeLine = 1942;
                     SENDSTORECOMMAND (  __context__ , "cecPower?ctrl=1" ) ; 
@@ -762,7 +762,7 @@ namespace UserModule_MELBEVAN
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(q);
                 __context__.SourceCodeLine = 1951;
-                if (Functions.TestForTrue(Functions.BoolToInt( (CrestronString)COMMMODE  == "REST API" ))) 
+                if (Functions.TestForTrue(Functions.BoolToInt( COMMMODE  == "REST API" ))) 
                     {
                     __context__.SourceCodeLine = 1953;
                     SENDSTORECOMMAND (  __context__ , "cecPower?ctrl=0" ) ; 

@@ -298,24 +298,24 @@ public void WTIMEOUT_CallbackFn ( object stateInfo )
 				// Set both ready flags when the timeout fires. Otherwise nothing would send again
 				// after a missed reply, and sending and polling would stay blocked until the
 				// module restarted.
-				IREADY = (ushort) ( 1 ) ; 
+				IREADY = 1 ; 
 				__context__.SourceCodeLine = 244;
-				READYTOPOLL = (ushort) ( 1 ) ; 
+				READYTOPOLL = 1 ; 
 				__context__.SourceCodeLine = 245;
 				// There was no reply within the window, so connected feedback drops. Only a later
 				// reply can raise it again.
-				DEVICECONNECTED_FB  .Value = (uint) ( 0 ) ; 
+				DEVICECONNECTED_FB  .Value = 0 ; 
 				__context__.SourceCodeLine = 246;
 				// Clear the pending command and its status mark so that a late reply, or the next
 				// command's reply, is not matched against a command that has already given up.
 				MCOMMAND  .UpdateValue ( ""  ) ; 
-				ISTATUSREQUEST = (ushort) ( 0 ) ; 
+				ISTATUSREQUEST = 0 ; 
 				__context__.SourceCodeLine = 247;
 				// Reset both queue indices to 1 so the queue starts over from its first slot after
 				// a timeout.
-				INEXTSTORE = (ushort) ( 1 ) ; 
+				INEXTSTORE = 1 ; 
 				__context__.SourceCodeLine = 248;
-				INEXTSEND = (ushort) ( 1 ) ; 
+				INEXTSEND = 1 ; 
 				
 			
 		}
@@ -348,7 +348,7 @@ public void POLLDELAY_CallbackFn ( object stateInfo )
 				__context__.SourceCodeLine = 256;
 				// This is the only work the delay does. The poll loop must check READYTOPOLL and
 				// clear it after each poll for the delay to have any effect.
-				READYTOPOLL = (ushort) ( 1 ) ; 
+				READYTOPOLL = 1 ; 
 				
 			
 		}
